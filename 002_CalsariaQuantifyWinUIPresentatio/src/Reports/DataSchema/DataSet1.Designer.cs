@@ -1,0 +1,4 @@
+namespace Calsaria.Quantify.WinUI.Presentations.Reports.DataSchema {
+    public class DataSet1 {
+    }
+}

@@ -1,0 +1,188 @@
+using DevExpress.Utils.Menu;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
+using DevExpress.XtraEditors;
+using Calsaria.Quantify.Framework;
+using Quantify.Framework.CalculateHelpers;
+using Calsaria.Quantify.WinUI.Presentations.Forms;
+using Calsaria.Quantify.Repositories.Models;
+
+namespace Calsaria.Quantify.WinUI.Presentations.Wizard
+{
+    public partial class MeasureModule : BaseModule
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="MeasureModule"/> class.
+        /// </summary>
+        public MeasureModule()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// View title
+        /// </summary>
+        public override string ModuleCaption
+        {
+            get
+            {
+                return Properties.LanguageStrings.WizardMeasure;
+            }
+        }
+
+        internal override void HideModule()
+        {
+            base.HideModule();
+        }
+
+        internal override void InitModule(IDXMenuManager manager, IDrawingBoard drawingBoard, DrawingViewPanel drawingPanel, WindowsUIView windowsUIView, ProcessWizard processWizard)
+        {
+            base.InitModule(manager, drawingBoard, drawingPanel, windowsUIView, processWizard);
+        }
+
+        internal override void ShowModule(object item)
+        {
+            base.ShowModule(item);
+            // This runs after the base show so the navigation panels end up on top of the sibling
+            // z-order.
+            this.prevButtonPanel.BringToFront();
+            this.nextButtonPanel.BringToFront();
+        }
+
+        /// <summary>
+        /// Indexes both lookup tables by mapsZoomLevel, so only 0 to 20 are valid. Any other value
+        /// throws IndexOutOfRangeException before the drawing board is changed. Levels 0 to 3 set a
+        /// calibration length of 0.
+        /// </summary>
+        public void CalibrateFromMap(int mapsZoomLevel, decimal mapsLatValue)
+        {
+            // Has one entry per zoom level, and entry i pairs with entry i of zoomToUnit. Both
+            // tables must keep the same length and order. From index 14 the unit code changes, so
+            // these numbers are in a different unit from the earlier ones.
+            var zoomToKm = new double[]
+            {
+                0,
+                0,
+                0,
+                0,
+                500,
+                200,
+                100,
+                50,
+                20,
+                10,
+                5,
+                2,
+                2,
+                1,
+                500,
+                200,
+                100,
+                50,
+                20,
+                10,
+                10
+            };
+
+            // The codes are matched against Unit enum values by GetImageUnit.
+            var zoomToUnit = new int[]
+            {
+                0,
+                0,
+                0,
+                0,
+                5,
+                5,
+                5,
+                5,
+                5,
+                5,
+                5,
+                5,
+                5,
+                5,
+                4,
+                4,
+                4,
+                4,
+                4,
+                4,
+                4
+            };
+
+            DrawingBoard.CalibrationLenght = zoomToKm[mapsZoomLevel];
+            DrawingBoard.CalibrationUnit = GetImageUnit(zoomToUnit[mapsZoomLevel]);
+
+            // The distance per pixel comes from the calculator, not from the table length above.
+            // For example, zoom 14 shows 500 in its table unit whatever latitude is passed.
+            var distPerPixel = Calculator.GetMapCalibration(mapsZoomLevel, mapsLatValue);
+            DrawingBoard.SetDrawingMode(DrawingBoardMode.Measure, distPerPixel);
+        }
+
+        /// <summary>
+        /// Maps an integer code to the Unit member with that numeric value. The string compare
+        /// matches exactly when the integers are equal. A code that fits no member yields Ft.
+        /// </summary>
+        private Unit GetImageUnit(int value)
+        {
+            var temp = Unit.Ft;
+
+            if (value.ToString() == ((int)(Unit.MM)).ToString())
+            {
+                temp = Unit.MM;
+            }
+
+            else if (value.ToString() == ((int)(Unit.M)).ToString())
+            {
+                temp = Unit.M;
+            }
+
+            else if (value.ToString() == ((int)(Unit.CM)).ToString())
+            {
+                temp = Unit.CM;
+            }
+
+            else if (value.ToString() == ((int)(Unit.Km)).ToString())
+            {
+                temp = Unit.Km;
+            }
+
+            else if (value.ToString() == ((int)(Unit.In)).ToString())
+            {
+                temp = Unit.In;
+            }
+
+            else if (value.ToString() == ((int)(Unit.Ft)).ToString())
+            {
+                temp = Unit.Ft;
+            }
+
+            else if (value.ToString() == ((int)(Unit.Yd)).ToString())
+            {
+                temp = Unit.Yd;
+            }
+
+            else if (value.ToString() == ((int)(Unit.Mil)).ToString())
+            {
+                temp = Unit.Mil;
+            }
+
+            else if (value.ToString() == ((int)(Unit.Mile)).ToString())
+            {
+                temp = Unit.Mile;
+            }
+
+            else if (value.ToString() == ((int)(Unit.Nmi)).ToString())
+            {
+                temp = Unit.Nmi;
+            }
+
+            else if (value.ToString() == ((int)(Unit.Pixel)).ToString())
+            {
+                temp = Unit.Pixel;
+            }
+
+            return temp;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Quantify.Common.Enums
+{
+    public enum FileType
+    {
+        unknown,
+        image,
+        video,
+        pdf
+    }
+}

@@ -1,0 +1,7 @@
+namespace Quantify.Common.Tools.ImagesMetaData.DataItems
+{
+    interface IDataItem<T>
+    {
+        T Data { get; }
+    }
+}

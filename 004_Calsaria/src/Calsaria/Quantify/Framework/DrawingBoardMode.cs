@@ -1,0 +1,28 @@
+namespace Calsaria.Quantify.Framework
+{
+    /// <summary>
+    /// Default value is Line (0), not None; inserting members renumbers those after.
+    /// </summary>
+    public enum DrawingBoardMode
+    {
+        Line,
+        PolyLine,
+        ClosedPolyLine,
+        Circle,
+        Rectangle,
+        MagicWand,
+        Dots,
+        MagicWandExclusive,
+        EditPolyLine,
+        Select,
+        Zoom,
+        Calibrate,
+        AutoCalibrate,
+        MapAutoCalibrate,
+        SelectRectangle,
+        None,
+        Angle,
+        Text,
+        Perspective
+    }
+}

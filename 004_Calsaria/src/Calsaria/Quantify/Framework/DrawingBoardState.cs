@@ -1,0 +1,13 @@
+namespace Calsaria.Quantify.Framework
+{
+    /// <summary>
+    /// No explicit values, so Empty is 0 and is the state of an unassigned field.
+    /// </summary>
+    public enum DrawingBoardState
+    {
+        Empty,
+        Imported,
+        Calibrated,
+        Measured
+    }
+}
