@@ -16,7 +16,6 @@ using Calsaria.Quantify.WinUI.Application;
 using Calsaria.Quantify.WinUI.Commands;
 using Calsaria.Quantify.WinUI.Controls;
 using Calsaria.QuantifyImage;
-using DevExpress.Printing.Core.PdfExport;
 using DevExpress.XtraPrinting;
 
 namespace Calsaria.Quantify.WinUI.Presentations.Forms
@@ -242,42 +241,42 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         /// </summary>
         private Unit GetImageUnit(int value)
         {
-            Unit unit = Unit.Millimeter;
+            Unit unit = Unit.Millimeters;
 
             switch (value.ToString())
             {
                 case "1":
-                    unit = Unit.Pixel;
+                    unit = Unit.Nanometers;
                     break;
                 case "2":
-                    unit = Unit.Millimeter;
+                    unit = Unit.Millimeters;
                     break;
                 case "3":
-                    unit = Unit.Centimeter;
+                    unit = Unit.Centimeters;
                     break;
                 case "4":
-                    unit = Unit.Meter;
+                    unit = Unit.Meters;
                     break;
                 case "5":
-                    unit = Unit.Foot;
+                    unit = Unit.Kilometers;
                     break;
                 case "6":
-                    unit = Unit.Inch;
+                    unit = Unit.Inches;
                     break;
                 case "7":
-                    unit = Unit.Yard;
+                    unit = Unit.Feet;
                     break;
                 case "8":
-                    unit = Unit.Milliampere;
+                    unit = Unit.Yards;
                     break;
                 case "9":
-                    unit = Unit.Kiloampere;
+                    unit = Unit.Miles;
                     break;
                 case "10":
-                    unit = Unit.AcreNew;
+                    unit = Unit.Microns;
                     break;
                 case "11":
-                    unit = Unit.Hectare;
+                    unit = Unit.Pixels;
                     break;
             }
 

@@ -6,14 +6,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using Calsaria.Quantify.Framework;
 using Calsaria.Quantify.WinUI.Commands;
-using Calsaria.Quantify.WinUI.Presentations.DetailRepository;
 using Calsaria.Quantify.WinUI.Presentations.Forms;
 using Quantify.Common.Enums;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Calsaria.Quantify.Framework.Constants;
 
 namespace Calsaria.Quantify.WinUI.Presentations.Wizard
 {

@@ -112,7 +112,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         {
             get
             {         
-                return WizardButtons.GetButtonByTag(ProcessWizard.stepsGroup.Buttons, "MapAutocalibrate").Properties.Enabled;
+                return WizardButtons.GetButtonByTag(ProcessWizard.stepsGroup.Buttons, "MapAutocalibrate").Properties.Checked;
             }
         }
 

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using Calsaria.Quantify.Framework;
 using Quantify.Framework.CalculateHelpers;
 using Calsaria.Quantify.WinUI.Presentations.Forms;
-using Calsaria.Quantify.Repositories.Models;
 
 namespace Calsaria.Quantify.WinUI.Presentations.Wizard
 {

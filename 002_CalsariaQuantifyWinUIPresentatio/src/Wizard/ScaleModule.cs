@@ -4,7 +4,6 @@ using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using DevExpress.XtraEditors;
-using Calsaria.Quantify.Repositories.Models;
 
 namespace Calsaria.Quantify.WinUI.Presentations.Wizard
 {

@@ -8,7 +8,6 @@ using DevExpress.Xpo;
 using Quantify.Framework.Domain;
 using DevExpress.Xpo.DB;
 using System.Configuration;
-using Calsaria.Quantify.WinUI.Forms.Preferences;
 using DevExpress.Skins;
 using DevExpress.Data.Filtering;
 
@@ -23,8 +22,6 @@ using Windows.Services.Store;
 using System.Threading;
 using System.Globalization;
 using System.Reflection;
-using Quantify.Framework.Scripting;
-using Calsaria.Quantify.Framework.Options;
 
 namespace Calsaria.QuantifyImage
 {

@@ -5,6 +5,9 @@ namespace Quantify.Common.Enums
         unknown,
         image,
         video,
-        pdf
+        pdf,
+        // Names used by the wizard (AcquireModule, DirectVideoModule).
+        Unknown = unknown,
+        Image = image
     }
 }

@@ -23,6 +23,19 @@ namespace Calsaria.Quantify.Framework
         None,
         Angle,
         Text,
-        Perspective
+        Perspective,
+        // Names used by the wizard (ProcessWizard, MeasureModule).
+        ZoomIn = Zoom,
+        Ruler = Calibrate,
+        LineMeasurement = Line,
+        AreaMeasurement = ClosedPolyLine,
+        AngleMeasurement = Angle,
+        EditPolyline = EditPolyLine,
+        PerspectiveImageCorrection = Perspective,
+        Measure = MapAutoCalibrate,
+        ZoomSquare = Perspective + 1,
+        Crop,
+        MoveFigure,
+        Stamp
     }
 }

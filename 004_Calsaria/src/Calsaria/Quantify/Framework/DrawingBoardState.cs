@@ -8,6 +8,10 @@ namespace Calsaria.Quantify.Framework
         Empty,
         Imported,
         Calibrated,
-        Measured
+        Measured,
+        // Names used by the wizard (ProcessWizard).
+        NoLoadedObject = Empty,
+        ImageLoaded = Imported,
+        ImageContainsUnsavedChangesCalibrated = Measured + 1
     }
 }

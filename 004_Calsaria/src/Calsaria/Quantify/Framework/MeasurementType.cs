@@ -5,6 +5,7 @@ namespace Calsaria.Quantify.Framework
     /// </summary>
     public enum MeasurementType
     {
+        Unknown = 0,
         /// <summary>
         /// Непрерывная точка
         /// </summary>
@@ -37,5 +38,9 @@ namespace Calsaria.Quantify.Framework
         /// Текст
         /// </summary>
         Text = 8,
+        /// <summary>
+        /// The calibration ruler (explorer's name for Ruler).
+        /// </summary>
+        Calibration = Ruler,
     }
 }

@@ -20,6 +20,8 @@ namespace Calsaria.Quantify.Framework
 		/// <summary>
 		/// Курс
 		/// </summary>
-		Course
+		Course,
+		Project = Object,
+		ProjectItem = Course
 	}
 }

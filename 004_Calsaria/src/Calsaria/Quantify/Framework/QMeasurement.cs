@@ -6,7 +6,6 @@ using DevExpress.Xpo;
 using Quantify.Framework;
 using Quantify.Framework.Domain;
 using Calsaria.Quantify.Common;
-using Quantify.Common.AttributeExtention;
 using Quantify.Framework.Properties;
 
 
@@ -335,10 +334,8 @@ namespace Calsaria.Quantify.Framework
             set
 			{
 				SetMemberValue("m_FigurePointCount", value);
-				// The change notice uses the name "FigurePointsCount", which differs from the
-				// property name FigurePointCount, so bindings listening for the property name are
-				// not notified.
-				OnChanged("FigurePointsCount");
+				// The change notice names the property, so bindings to FigurePointCount refresh.
+				OnChanged("FigurePointCount");
 			}
         }
         /// <summary>

@@ -18,6 +18,29 @@ namespace Calsaria.Quantify.Framework
 		Yards,
 		Miles,
         Microns,
-        Pixels
+        Pixels,
+        // Names used by the map measurement (MeasureModule) and the result balloons (BalloonResultBox).
+        MM = Millimeters,
+        CM = Centimeters,
+        M = Meters,
+        Km = Kilometers,
+        In = Inches,
+        Ft = Feet,
+        Yd = Yards,
+        Mile = Miles,
+        Pixel = Pixels,
+        Mil = Pixels + 1,
+        Nmi,
+        unNanometres = Nanometers,
+        unMillimetres = Millimeters,
+        unCentimetres = Centimeters,
+        unMetres = Meters,
+        unKilometres = Kilometers,
+        unInches = Inches,
+        unFeet = Feet,
+        unYards = Yards,
+        unMiles = Miles,
+        unMicrons = Microns,
+        unPixels = Pixels
 	}
 }

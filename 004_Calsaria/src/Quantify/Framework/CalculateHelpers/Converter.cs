@@ -30,6 +30,15 @@ namespace Quantify.Framework.CalculateHelpers
                 case Unit.Inches:
                     dydis = objektoDydisCalibruotSistemoj;
                     break;
+                case Unit.Feet:
+                    dydis = objektoDydisCalibruotSistemoj / 12;
+                    break;
+                case Unit.Yards:
+                    dydis = objektoDydisCalibruotSistemoj / 36;
+                    break;
+                case Unit.Miles:
+                    dydis = objektoDydisCalibruotSistemoj / 63360;
+                    break;
                 case Unit.Kilometers:
                     dydis = objektoDydisCalibruotSistemoj * millimetersPerInch * 0.000001;
                     break;
@@ -74,6 +83,15 @@ namespace Quantify.Framework.CalculateHelpers
                 case Unit.Inches:
                     dydis = objektoDydisCalibruotSistemoj;
                     break;
+                case Unit.Feet:
+                    dydis = objektoDydisCalibruotSistemoj / 144;
+                    break;
+                case Unit.Yards:
+                    dydis = objektoDydisCalibruotSistemoj / 1296;
+                    break;
+                case Unit.Miles:
+                    dydis = objektoDydisCalibruotSistemoj / (63360.0 * 63360.0);
+                    break;
                 case Unit.Kilometers:
                     dydis = objektoDydisCalibruotSistemoj * squareMillimetersPerSquareInch * 0.000000000001;
                     break;
@@ -116,6 +134,15 @@ namespace Quantify.Framework.CalculateHelpers
                     break;
                 case Unit.Inches:
                     rulerLengthInPixels = rulerLength * dpi;
+                    break;
+                case Unit.Feet:
+                    rulerLengthInPixels = rulerLength * 12 * dpi;
+                    break;
+                case Unit.Yards:
+                    rulerLengthInPixels = rulerLength * 36 * dpi;
+                    break;
+                case Unit.Miles:
+                    rulerLengthInPixels = rulerLength * 63360 * dpi;
                     break;
                 case Unit.Kilometers:
                     rulerLengthInPixels = rulerLength / (0.0254 / 1000) * dpi;

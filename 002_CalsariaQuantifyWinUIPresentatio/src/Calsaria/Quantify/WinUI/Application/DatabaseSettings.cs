@@ -158,6 +158,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 user.CloseLineAutomaticly = Bool;
                 user.Save();
+                unitOfWork.CommitChanges();
             }
         }
 
@@ -202,6 +203,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.LastPath = String;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -246,6 +248,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.LastDrawingBoardMode = String;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -303,6 +306,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.DrawingLineThickness = value.ToString();
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -346,6 +350,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.DrawingLineColour = Color.ToArgb();
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -391,6 +396,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.UnitValue = Decimal;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -435,6 +441,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.Unit = Int;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -480,6 +487,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.MaxPoints = Int;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -525,6 +533,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.Tolerance = Int;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -556,6 +565,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.ShowResultBoxes = Bool;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -587,6 +597,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.FixedCalibration = Bool;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -631,6 +642,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.CalibrationLenght = Double;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -661,11 +673,13 @@ namespace Calsaria.Quantify.WinUI.Application
             using (var unitOfWork = new UnitOfWork())
             {
                 user = unitOfWork.Query<QUser>().Where(c => c.LicenseCode != "").FirstOrDefault();
-            }
 
             if (user != null)
             {
                 user.FirstXFactor = Double;
+                user.Save();
+                unitOfWork.CommitChanges();
+            }
             }
         }
 
@@ -695,6 +709,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.SecondXFactor = Double;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -725,6 +740,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.FirstYFactor = Double;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -755,6 +771,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.SecondYFactor = Double;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -788,6 +805,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.CalibrationLevel = Int;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -810,6 +828,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.ShowFileAssociationDialog = Bool;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -855,6 +874,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.MaxSize = Int;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -886,6 +906,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.AutoCalibration = Bool;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -932,6 +953,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.AutoCalibrationValue = Decimal;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -963,6 +985,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.ManualCalibration = Bool;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -994,6 +1017,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.ShowNewVersionForm = Bool;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -1040,6 +1064,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.StampText = String;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -1085,6 +1110,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.StampColor = Color.ToArgb();
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -1131,6 +1157,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.StampFont = String;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -1162,6 +1189,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.StampCurrent = Bool;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -1193,6 +1221,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.StampAll = Bool;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
@@ -1231,6 +1260,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 {
                     user.FormatString = formatString;
                     user.Save();
+                    unitOfWork.CommitChanges();
                 }
             }
         }
