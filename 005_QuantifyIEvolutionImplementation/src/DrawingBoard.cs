@@ -697,10 +697,6 @@ namespace Quantify.IEvolutionImplementation
 
         private void Viewer_ObjectCreated(object sender, IEObjectEventArgs e)
         {
-            if (m_Mode == DrawingBoardMode.Stamp)
-            {
-                return;
-            }
             AddObject(e.Object, null, null);
             Raise(FigureCreated, e.Object);
             FiguresChanged();

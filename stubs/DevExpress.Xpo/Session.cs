@@ -22,6 +22,7 @@ namespace DevExpress.Xpo
         private readonly HashSet<XPObject> m_Changed = new HashSet<XPObject>();
         private readonly HashSet<XPObject> m_Saving = new HashSet<XPObject>();
         private readonly Dictionary<XPObject, int> m_Inserted = new Dictionary<XPObject, int>();
+        private readonly Dictionary<XPObject, object[]> m_Written = new Dictionary<XPObject, object[]>();
         private int m_Depth;
 
         internal Session(IDataLayer dataLayer)
@@ -209,6 +210,10 @@ namespace DevExpress.Xpo
                     {
                         if (!done)
                         {
+                            foreach (KeyValuePair<XPObject, object[]> written in m_Written)
+                            {
+                                written.Key.StoredValues = written.Value;
+                            }
                             foreach (KeyValuePair<XPObject, int> inserted in m_Inserted)
                             {
                                 Unregister(inserted.Key);
@@ -216,6 +221,7 @@ namespace DevExpress.Xpo
                                 RegisterNew(inserted.Key);
                             }
                         }
+                        m_Written.Clear();
                         m_Inserted.Clear();
                         m_Saving.Clear();
                     }
@@ -251,18 +257,25 @@ namespace DevExpress.Xpo
             }
             theObject.RaiseSaving();
             List<KeyValuePair<string, object>> values = new List<KeyValuePair<string, object>>();
-            foreach (FieldInfo field in info.Fields)
+            object[] stored = theObject.StoredValues;
+            object[] current = new object[info.Fields.Count];
+            for (int i = 0; i < current.Length; i++)
             {
-                object value = field.GetValue(theObject);
-                XPObject reference = value as XPObject;
+                current[i] = info.Fields[i].GetValue(theObject);
+                XPObject reference = current[i] as XPObject;
                 if (reference != null && reference.IsNewObject)
                 {
                     SaveGraph(reference);
                 }
-                values.Add(new KeyValuePair<string, object>(field.Name, value));
+                if (stored == null || !Equals(stored[i], current[i]))
+                {
+                    values.Add(new KeyValuePair<string, object>(info.Fields[i].Name, current[i]));
+                }
             }
             values.AddRange(theObject.TakeChangedDelayed());
             Layer.Update(info, theObject.Oid, values);
+            m_Written[theObject] = stored;
+            theObject.StoredValues = current;
             lock (m_New)
             {
                 m_Changed.Remove(theObject);
@@ -337,6 +350,7 @@ namespace DevExpress.Xpo
                     field.SetValue(theObject, SQLiteDataLayer.FromDb(value, field.FieldType));
                 }
             }
+            theObject.StoredValues = info.Fields.Select(f => f.GetValue(theObject)).ToArray();
             theObject.EndLoading();
             return theObject;
         }

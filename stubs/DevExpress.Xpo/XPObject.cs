@@ -27,6 +27,8 @@ namespace DevExpress.Xpo
         private Dictionary<string, IXPAssociation> m_Collections;
         [NonSerialized]
         private Dictionary<FieldInfo, object> m_EditCopy;
+        [NonSerialized]
+        private object[] m_StoredValues;
 
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
@@ -68,6 +70,13 @@ namespace DevExpress.Xpo
         internal bool IsDeleted
         {
             get { return m_Deleted; }
+        }
+
+        /// <summary>The persistent field values as last read or written (null while new), so a save writes only what changed.</summary>
+        internal object[] StoredValues
+        {
+            get { return m_StoredValues; }
+            set { m_StoredValues = value; }
         }
 
         public virtual void Save()

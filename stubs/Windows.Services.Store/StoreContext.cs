@@ -1,10 +1,13 @@
 // Stand-in for Windows.Services.Store.StoreContext (the Microsoft Store licence API): there is no store here, so it answers unpaid.
 using System;
+using System.Runtime.CompilerServices;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Threading.Tasks;
 using Windows.Foundation;
+
+[assembly: InternalsVisibleTo("ZenvoDex.Tests")]
 
 namespace Windows.Services.Store
 {

@@ -9,7 +9,7 @@ namespace ZenvoDex.Tests.Common
     public class CommonTests
     {
         // A two-page PDF: the first page 72 x 144 points, the second 144 x 72.
-        private static string WriteTwoPagePdf()
+        internal static string WriteTwoPagePdf()
         {
             var objects = new[]
             {

@@ -14,6 +14,8 @@ using DevExpress.XtraEditors.Controls;
 using Calsaria.Quantify.Framework;
 using Calsaria.Quantify.WinUI.Application;
 using Calsaria.Quantify.WinUI.Presentations.PresentationHelpers;
+using Calsaria.Quantify.WinUI.Presentations.Reports;
+using DevExpress.XtraReports.UI;
 using Calsaria.Quantify.WinUI.Properties;
 using Calsaria.QuantifyImage;
 using Quantify.Common.Enums;
@@ -1171,6 +1173,42 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         private void EditSequenceReportButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             ShowReport(ProjectExplorerLevel.Course, true);
+        }
+
+        /// <summary>
+        /// Fills the report of the current workspace, object or course from the database and shows
+        /// its preview, or its layout to edit.
+        /// </summary>
+        private void ShowReport(ProjectExplorerLevel level, bool edit)
+        {
+            SaveBoardChanges(m_BoardImage);
+            XtraReport report;
+            switch (level)
+            {
+                case ProjectExplorerLevel.Workspace:
+                    WorkspaceReport workspaceReport = new WorkspaceReport();
+                    ReportDataBuilder.Fill(workspaceReport, ProjectExplorer.ActiveWorkspace);
+                    report = workspaceReport;
+                    break;
+                case ProjectExplorerLevel.Object:
+                    ProjectReport projectReport = new ProjectReport();
+                    ReportDataBuilder.Fill(projectReport, ProjectExplorer.ActiveProject);
+                    report = projectReport;
+                    break;
+                default:
+                    SequenceReport sequenceReport = new SequenceReport();
+                    ReportDataBuilder.Fill(sequenceReport, ProjectExplorer.ActiveProjectItem);
+                    report = sequenceReport;
+                    break;
+            }
+            if (edit)
+            {
+                report.ShowDesigner();
+            }
+            else
+            {
+                report.ShowPreview();
+            }
         }
 
         private void PrintBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -5,8 +5,16 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         DefaultBoolean m_showTabHeader = DefaultBoolean.Default;
 
         public XtraTabPage SelectedTabPage

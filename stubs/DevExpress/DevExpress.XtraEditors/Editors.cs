@@ -67,11 +67,29 @@ namespace DevExpress.XtraEditors
             return value;
         }
 
+        /// <summary>The editor's starting value, taken without events.</summary>
+        protected void InitEditValue(object value)
+        {
+            m_editValue = ConvertEditValue(value);
+            UpdateInner();
+        }
+
+        /// <summary>Set for in-place editors until their first value (or their window) arrives.</summary>
+        internal bool TakesInitialValue;
+
         protected void SetEditValue(object value, bool byUser)
         {
             value = ConvertEditValue(value);
             if (Equals(m_editValue, value))
                 return;
+            if (TakesInitialValue && !byUser)
+            {
+                TakesInitialValue = false;
+                m_editValue = value;
+                UpdateInner();
+                return;
+            }
+            TakesInitialValue = false;
             ChangingEventArgs e = new ChangingEventArgs(m_editValue, value);
             m_properties.RaiseEditValueChanging(this, e);
             EditValueChanging?.Invoke(this, e);
@@ -154,6 +172,12 @@ namespace DevExpress.XtraEditors
         public void SelectAll()
         {
             (m_inner as TextBoxBase)?.SelectAll();
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            TakesInitialValue = false;
         }
 
         protected override void OnGotFocus(EventArgs e)
@@ -242,7 +266,7 @@ namespace DevExpress.XtraEditors
             m_upDown.ValueChanged += delegate { OnUserValue(m_upDown.Value); };
             SetInnerControl(m_upDown);
             RefreshProperties();
-            EditValue = 0m;
+            InitEditValue(0m);
         }
 
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
@@ -465,7 +489,7 @@ namespace DevExpress.XtraEditors
         {
             m_check.CheckedChanged += delegate { OnUserValue(m_check.Checked); };
             SetInnerControl(m_check);
-            EditValue = false;
+            InitEditValue(false);
             RefreshProperties();
         }
 
@@ -510,7 +534,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Radio buttons made from Properties.Items; EditValue is the chosen item's Value.</summary>
     public class RadioGroup : BaseEdit
     {
-        readonly FlowLayoutPanel m_panel = new FlowLayoutPanel { WrapContents = true };
+        readonly Panel m_panel = new Panel();
 
         public event EventHandler SelectedIndexChanged;
 
@@ -518,6 +542,7 @@ namespace DevExpress.XtraEditors
 
         internal RadioGroup(RepositoryItemRadioGroup properties) : base(properties)
         {
+            m_panel.Layout += Panel_Layout;
             SetInnerControl(m_panel);
             RefreshProperties();
         }
@@ -535,7 +560,7 @@ namespace DevExpress.XtraEditors
             m_panel.Controls.Clear();
             foreach (RadioGroupItem item in Properties.Items)
             {
-                RadioButton button = new RadioButton { Text = item.Description, Tag = item, AutoSize = true, Enabled = item.Enabled && !Properties.ReadOnly };
+                RadioButton button = new RadioButton { Text = item.Description, Tag = item, Enabled = item.Enabled && !Properties.ReadOnly };
                 button.CheckedChanged += delegate
                 {
                     if (button.Checked)
@@ -544,6 +569,19 @@ namespace DevExpress.XtraEditors
                 m_panel.Controls.Add(button);
             }
             base.RefreshProperties();
+        }
+
+        /// <summary>The items in equal cells, Properties.Columns per row (all in one row when 0).</summary>
+        void Panel_Layout(object sender, LayoutEventArgs e)
+        {
+            int count = m_panel.Controls.Count;
+            if (count == 0)
+                return;
+            int columns = Properties.Columns > 0 ? Math.Min(Properties.Columns, count) : count;
+            int rows = (count + columns - 1) / columns;
+            int width = m_panel.ClientSize.Width / columns, height = m_panel.ClientSize.Height / rows;
+            for (int i = 0; i < count; i++)
+                m_panel.Controls[i].SetBounds(i % columns * width, i / columns * height, width, height);
         }
 
         protected override void ShowEditValue()
@@ -579,7 +617,7 @@ namespace DevExpress.XtraEditors
             };
             m_button.Paint += Button_Paint;
             SetInnerControl(m_button);
-            EditValue = Color.Empty;
+            InitEditValue(Color.Empty);
         }
 
         public new RepositoryItemColorEdit Properties => (RepositoryItemColorEdit)base.Properties;
@@ -737,7 +775,7 @@ namespace DevExpress.XtraEditors
             m_trackBar.ValueChanged += delegate { OnUserValue(m_trackBar.Value); };
             SetInnerControl(m_trackBar);
             RefreshProperties();
-            EditValue = properties.Minimum;
+            InitEditValue(properties.Minimum);
         }
 
         public new RepositoryItemTrackBar Properties => (RepositoryItemTrackBar)base.Properties;

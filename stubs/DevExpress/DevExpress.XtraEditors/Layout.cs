@@ -226,7 +226,7 @@ namespace DevExpress.XtraLayout
     /// the room it gets; items without places stack (vertical groups) or sit side by side.
     /// Hidden items hide their controls; a tabbed group shows a TabControl.
     /// </summary>
-    public class LayoutControl : Control, ISupportInitialize, IStyleController
+    public class LayoutControl : ScrollableControl, ISupportInitialize, IStyleController
     {
         LayoutControlGroup m_root;
         readonly Dictionary<BaseLayoutItem, Label> m_captions = new Dictionary<BaseLayoutItem, Label>();
@@ -235,6 +235,7 @@ namespace DevExpress.XtraLayout
 
         public LayoutControl()
         {
+            AutoScroll = true;
             Root = new LayoutControlGroup { Name = "Root", TextVisible = false };
         }
 
@@ -285,7 +286,17 @@ namespace DevExpress.XtraLayout
                     BackgroundImageLayout = m_root.BackgroundImageOptions.Layout;
                 }
                 HashSet<Control> shown = new HashSet<Control>();
-                ArrangeGroup(m_root, this, ClientRectangle, shown);
+                // Rooms shorter than the design scroll instead of squeezing the editors.
+                int designHeight = DesignedSize(m_root).Height;
+                Rectangle room = ClientRectangle;
+                if (designHeight > room.Height)
+                {
+                    AutoScrollMinSize = new Size(0, designHeight);
+                    room = new Rectangle(AutoScrollPosition.X, AutoScrollPosition.Y, ClientSize.Width - (VScroll ? 0 : SystemInformation.VerticalScrollBarWidth), designHeight);
+                }
+                else
+                    AutoScrollMinSize = Size.Empty;
+                ArrangeGroup(m_root, this, room, shown);
                 foreach (Control c in Controls)
                     if (!shown.Contains(c))
                         c.Visible = false;
@@ -296,9 +307,9 @@ namespace DevExpress.XtraLayout
             }
         }
 
-        void ArrangeGroup(LayoutGroup group, Control host, Rectangle bounds, HashSet<Control> shown)
+        void ArrangeGroup(LayoutGroup group, Control host, Rectangle bounds, HashSet<Control> shown, bool isTabPage = false)
         {
-            if (group != m_root && group.TextVisible && group.GroupBordersVisible && group.Text.Length > 0 && !(group.Parent == null && host is TabPage))
+            if (group != m_root && !isTabPage && group.TextVisible && group.GroupBordersVisible && group.Text.Length > 0)
             {
                 Label caption = Caption(group, host);
                 if (!caption.Font.Bold)
@@ -314,16 +325,11 @@ namespace DevExpress.XtraLayout
             if (items.Count == 0)
                 return;
 
-            bool designed = items.TrueForAll(i => i.Size.Width > 0 && i.Size.Height > 0);
-            if (designed)
+            Size design = DesignedSize(group);
+            if (!design.IsEmpty)
             {
-                int width = 1, height = 1;
-                foreach (BaseLayoutItem item in items)
-                {
-                    width = Math.Max(width, item.Location.X + item.Size.Width);
-                    height = Math.Max(height, item.Location.Y + item.Size.Height);
-                }
-                double sx = (double)bounds.Width / width, sy = (double)bounds.Height / height;
+                int width = design.Width, height = design.Height;
+                double sx = (double)bounds.Width / width, sy = Math.Max(1.0, (double)bounds.Height / height);
                 foreach (BaseLayoutItem item in items)
                 {
                     Rectangle r = new Rectangle(bounds.X + (int)(item.Location.X * sx), bounds.Y + (int)(item.Location.Y * sy),
@@ -361,6 +367,22 @@ namespace DevExpress.XtraLayout
                 ArrangeItem(item, host, new Rectangle(bounds.X, y, bounds.Width, h), shown);
                 y += h;
             }
+        }
+
+        /// <summary>The room the group's shown items were designed for; empty when they have no designed places.</summary>
+        static Size DesignedSize(LayoutGroup group)
+        {
+            int width = 0, height = 0;
+            foreach (BaseLayoutItem item in group.Items)
+            {
+                if (!item.Visible)
+                    continue;
+                if (item.Size.Width <= 0 || item.Size.Height <= 0)
+                    return Size.Empty;
+                width = Math.Max(width, item.Location.X + item.Size.Width);
+                height = Math.Max(height, item.Location.Y + item.Size.Height);
+            }
+            return new Size(width, height);
         }
 
         static int FixedHeight(BaseLayoutItem item)
@@ -448,7 +470,7 @@ namespace DevExpress.XtraLayout
                 }
                 HashSet<Control> pageShown = new HashSet<Control>();
                 Rectangle pageBounds = tabPage.ClientRectangle.IsEmpty ? new Rectangle(Point.Empty, tabs.DisplayRectangle.Size) : tabPage.ClientRectangle;
-                ArrangeGroup(pages[i], tabPage, pageBounds, pageShown);
+                ArrangeGroup(pages[i], tabPage, pageBounds, pageShown, true);
                 foreach (Control c in tabPage.Controls)
                     if (!pageShown.Contains(c))
                         c.Visible = false;

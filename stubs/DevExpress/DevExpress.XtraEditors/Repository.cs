@@ -33,7 +33,18 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public virtual string EditorTypeName => "BaseEdit";
 
-        public virtual BaseEdit CreateEditor()
+        /// <summary>
+        /// An in-place editor (for a bar item or a grid cell) using these settings. Its first
+        /// EditValue, the owner's value, is taken without raising events.
+        /// </summary>
+        public BaseEdit CreateEditor()
+        {
+            BaseEdit editor = CreateEditorInstance();
+            editor.TakesInitialValue = true;
+            return editor;
+        }
+
+        protected internal virtual BaseEdit CreateEditorInstance()
         {
             return new TextEdit(new RepositoryItemTextEdit());
         }
@@ -91,13 +102,13 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; } = new MaskProperties();
         public string NullText { get; set; } = "";
         public override string EditorTypeName => "TextEdit";
-        public override BaseEdit CreateEditor() { return new TextEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new TextEdit(this); }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         public override string EditorTypeName => "MemoEdit";
-        public override BaseEdit CreateEditor() { return new MemoEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new MemoEdit(this); }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -119,7 +130,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool IsFloatValue { get { return m_isFloatValue; } set { m_isFloatValue = value; OnPropertiesChanged(); } }
         public decimal Increment { get; set; } = 1m;
         public override string EditorTypeName => "SpinEdit";
-        public override BaseEdit CreateEditor() { return new SpinEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new SpinEdit(this); }
 
         /// <summary>The value as a decimal held in MinValue..MaxValue (no limits when both are 0).</summary>
         public decimal Fit(decimal value)
@@ -144,7 +155,7 @@ namespace DevExpress.XtraEditors.Repository
         protected internal virtual System.Collections.IList ItemList => Items;
         public int DropDownRows { get; set; } = 7;
         public override string EditorTypeName => "ComboBoxEdit";
-        public override BaseEdit CreateEditor() { return new ComboBoxEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new ComboBoxEdit(this); }
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
@@ -160,7 +171,7 @@ namespace DevExpress.XtraEditors.Repository
         protected internal override System.Collections.IList ItemList => m_items;
         public object SmallImages { get; set; }
         public override string EditorTypeName => "ImageComboBoxEdit";
-        public override BaseEdit CreateEditor() { return new ImageComboBoxEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new ImageComboBoxEdit(this); }
 
         public override string GetDisplayText(object value)
         {
@@ -174,13 +185,13 @@ namespace DevExpress.XtraEditors.Repository
         public Collection<CheckedListBoxItem> Items { get; } = new Collection<CheckedListBoxItem>();
         public char SeparatorChar { get; set; } = ',';
         public override string EditorTypeName => "CheckedComboBoxEdit";
-        public override BaseEdit CreateEditor() { return new CheckedComboBoxEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new CheckedComboBoxEdit(this); }
     }
 
     public class RepositoryItemColorEdit : RepositoryItemButtonEdit
     {
         public override string EditorTypeName => "ColorEdit";
-        public override BaseEdit CreateEditor() { return new ColorEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new ColorEdit(this); }
 
         public override string GetDisplayText(object value)
         {
@@ -191,7 +202,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemColorPickEdit : RepositoryItemColorEdit
     {
         public override string EditorTypeName => "ColorPickEdit";
-        public override BaseEdit CreateEditor() { return new ColorPickEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new ColorPickEdit(this); }
     }
 
     public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
@@ -202,7 +213,7 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; } = "";
         public string ValueMember { get; set; } = "";
         public override string EditorTypeName => "LookUpEdit";
-        public override BaseEdit CreateEditor() { return new LookUpEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new LookUpEdit(this); }
 
         /// <summary>The DisplayMember of the row whose ValueMember is the value (the row itself when no ValueMember).</summary>
         public override string GetDisplayText(object value)
@@ -225,7 +236,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public PictureSizeMode SizeMode { get; set; } = PictureSizeMode.Zoom;
         public override string EditorTypeName => "ImageEdit";
-        public override BaseEdit CreateEditor() { return new PictureEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new PictureEdit(this); }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
@@ -234,7 +245,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public PictureSizeMode SizeMode { get { return m_sizeMode; } set { m_sizeMode = value; OnPropertiesChanged(); } }
         public override string EditorTypeName => "PictureEdit";
-        public override BaseEdit CreateEditor() { return new PictureEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new PictureEdit(this); }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -243,7 +254,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public string Caption { get { return m_caption; } set { m_caption = value; OnPropertiesChanged(); } }
         public override string EditorTypeName => "CheckEdit";
-        public override BaseEdit CreateEditor() { return new CheckEdit(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new CheckEdit(this); }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -256,7 +267,7 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
         public override string EditorTypeName => "RadioGroup";
-        public override BaseEdit CreateEditor() { return new RadioGroup(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new RadioGroup(this); }
 
         public override string GetDisplayText(object value)
         {
@@ -277,13 +288,13 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowLabels { get; set; }
         public AppearanceObject LabelAppearance { get; } = new AppearanceObject();
         public override string EditorTypeName => "TrackBarControl";
-        public override BaseEdit CreateEditor() { return new TrackBarControl(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new TrackBarControl(this); }
     }
 
     public class RepositoryItemZoomTrackBar : RepositoryItemTrackBar
     {
         public int Middle { get; set; } = 5;
         public override string EditorTypeName => "ZoomTrackBarControl";
-        public override BaseEdit CreateEditor() { return new ZoomTrackBarControl(this); }
+        protected internal override BaseEdit CreateEditorInstance() { return new ZoomTrackBarControl(this); }
     }
 }

@@ -18,6 +18,7 @@ namespace RenviTra.IEvolution
             int w = Width, h = Height;
             Bitmap rotated = new Bitmap(m_Bitmap);
             rotated.RotateFlip(right ? RotateFlipType.Rotate90FlipNone : RotateFlipType.Rotate270FlipNone);
+            rotated.SetResolution(m_Bitmap.VerticalResolution, m_Bitmap.HorizontalResolution);
             for (int i = 0; i < Annotations.ObjectsCount; i++)
             {
                 IEObject obj = Annotations.GetObjectFromIndex(i);
