@@ -32,9 +32,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
     public partial class ZenvoDexWindow : XtraForm
     {
         /// <summary>
-        /// The format the board exports its image in (ExportImageAndFigures).
+        /// The size of the calibration block that leads the figures the board exports.
         /// </summary>
-        private const string ExportedImageType = ".png";
+        private const int ExportedCalibrationSize = 28;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -176,8 +176,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         }
 
         /// <summary>
-        /// Adds an image file to the current course and shows it: selecting the course again
-        /// focuses its active image, the new one, and the explorer reports it.
+        /// Adds an image file to the current course and shows it.
         /// </summary>
         internal void OpenImageFile(string path)
         {
@@ -185,8 +184,21 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             {
                 return;
             }
+            SaveBoardChanges(m_BoardImage);
             ProjectExplorer.AddImage(path);
+            ShowActiveImage();
+        }
+
+        /// <summary>
+        /// Shows the course's active image, a new one: selecting the course again focuses it in the
+        /// images grid, and the board loads it even when the grid announced it before its pixels
+        /// were set.
+        /// </summary>
+        private void ShowActiveImage()
+        {
             ProjectExplorer.ActiveProjectItem = ProjectExplorer.ActiveProjectItem;
+            LoadImageOnBoard(ProjectExplorer.ActiveImage);
+            UpdateStateBar();
         }
 
         /// <summary>
@@ -201,12 +213,25 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                 return;
             }
             SaveBoardChanges(m_BoardImage);
-            ProjectExplorer.AddImage(info.imageData, ExportedImageType);
-            m_BoardImage = ProjectExplorer.ActiveProjectItem.ActiveImage;
+            ProjectExplorer.AddImage(info.imageData, "." + info.formatItem.Data);
+            ProjectExplorer.ActiveProjectItem = ProjectExplorer.ActiveProjectItem;
+            m_BoardImage = ProjectExplorer.ActiveImage;
+            m_LoadingImage = true;
             DrawingBoard.LoadImageAndFigures(info);
+            m_LoadingImage = false;
             ProjectExplorer.SetImageUnit(DrawingBoard.CalibrationUnit);
             ProjectExplorer.SetImageCalibrationLength(DrawingBoard.CalibrationLenght);
-            ProjectExplorer.ActiveProjectItem = ProjectExplorer.ActiveProjectItem;
+            // The figures follow the board's calibration block (CalibrationProperties, 28 bytes) in
+            // the exported data.
+            byte[] figures = info.binaryItem.Data.Skip(ExportedCalibrationSize).ToArray();
+            foreach (QFigure figure in Calsaria.Quantify.Common.Converter.ByteArrayToObject<List<QFigure>>(figures))
+            {
+                ProjectExplorer.AddMeasurement(figure);
+            }
+            DrawingBoard.SaveFiguresAndCalibrationParamsState();
+            ShowCalibrationOf(m_BoardImage);
+            UpdateStateBar();
+            RefreshChart();
         }
 
         private void FillBarItems()
@@ -268,7 +293,8 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            int position = DrawingBoard.GetVideoPosition();
+            // Positions run 0..1000; the board gives -1 while it holds no recording.
+            int position = Math.Max(0, DrawingBoard.GetVideoPosition());
             m_SettingVideoPosition = true;
             hScrollBar1.Value = position;
             hScrollBar2.EditValue = position;
@@ -299,7 +325,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             m_LoadingImage = true;
             try
             {
-                if (image == null)
+                if (image == null || image.Data == null)
                 {
                     DrawingBoard.ClearBoard(true);
                 }
@@ -499,8 +525,10 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             {
                 return;
             }
+            // The board already replaced what it showed, so the image it showed keeps no changes.
+            m_BoardImage = null;
             ProjectExplorer.AddImage(e.ImageData, e.ImageType);
-            ProjectExplorer.ActiveProjectItem = ProjectExplorer.ActiveProjectItem;
+            ShowActiveImage();
         }
 
         private void DrawingBoard_MouseUp(object sender, MouseEventArgs e)
@@ -1238,7 +1266,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         private void chartControl1_CustomDrawSeriesPoint(object sender, DevExpress.XtraCharts.CustomDrawSeriesPointEventArgs e)
         {
             // Point labels show the value with the chosen number of decimals.
-            e.LabelText = e.SeriesPoint.Values[0].ToString("F" + DatabaseSettings.GetDecimalFormatString());
+            e.LabelText = e.SeriesPoint.Values[0].ToString("F" + ViewDecimalsBarEditItem.EditValue);
         }
 
         #endregion

@@ -299,8 +299,8 @@ namespace Calsaria.Quantify.WinUI.Presentations.Reports
             // 
             SequenceNameLabel.Bookmark = "Sequence";
             SequenceNameLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-                new DevExpress.XtraReports.UI.XRBinding("Text", null, "ProjectTable.ProjectTable_SequenceTable.Name", "void"),
-                new DevExpress.XtraReports.UI.XRBinding("Bookmark", null, "ProjectTable.ProjectTable_SequenceTable.Name", "void") });
+                new DevExpress.XtraReports.UI.XRBinding("Text", null, "ProjectTable.ProjectTable_SequenceTable.Name", ""),
+                new DevExpress.XtraReports.UI.XRBinding("Bookmark", null, "ProjectTable.ProjectTable_SequenceTable.Name", "") });
             SequenceNameLabel.Font = new System.Drawing.Font("Cambria", 12.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             SequenceNameLabel.LocationFloat = new DevExpress.Utils.PointFloat(75F, 17F);
             SequenceNameLabel.Name = "SequenceNameLabel";
@@ -311,7 +311,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Reports
             // 
             // SequenceDescriptionLabel
             // 
-            SequenceDescriptionLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "ProjectTable.ProjectTable_SequenceTable.Description", "void") });
+            SequenceDescriptionLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "ProjectTable.ProjectTable_SequenceTable.Description", "") });
             SequenceDescriptionLabel.Font = new System.Drawing.Font("Cambria", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             SequenceDescriptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(75F, 58F);
             SequenceDescriptionLabel.Name = "SequenceDescriptionLabel";
@@ -322,7 +322,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Reports
             // 
             // SequenceCommentLabel
             // 
-            SequenceCommentLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "ProjectTable.ProjectTable_SequenceTable.Comment", "void") });
+            SequenceCommentLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "ProjectTable.ProjectTable_SequenceTable.Comment", "") });
             SequenceCommentLabel.Font = new System.Drawing.Font("Cambria", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             SequenceCommentLabel.LocationFloat = new DevExpress.Utils.PointFloat(75F, 100F);
             SequenceCommentLabel.Multiline = true;
@@ -442,7 +442,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Reports
             // 
             // ImagePictureBox
             // 
-            ImagePictureBox.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Image", null, "ProjectTable.ProjectTable_SequenceTable.SequenceTable_ImageTable.Image", "void") });
+            ImagePictureBox.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Image", null, "ProjectTable.ProjectTable_SequenceTable.SequenceTable_ImageTable.Image", "") });
             ImagePictureBox.LocationFloat = new DevExpress.Utils.PointFloat(75F, 33F);
             ImagePictureBox.Name = "ImagePictureBox";
             ImagePictureBox.SizeF = new System.Drawing.SizeF(250F, 250F);
@@ -482,7 +482,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Reports
             // 
             // DescriptionLabel
             // 
-            DescriptionLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "ProjectTable.ProjectTable_SequenceTable.SequenceTable_ImageTable.Description", "void") });
+            DescriptionLabel.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "ProjectTable.ProjectTable_SequenceTable.SequenceTable_ImageTable.Description", "") });
             DescriptionLabel.Font = new System.Drawing.Font("Cambria", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             DescriptionLabel.LocationFloat = new DevExpress.Utils.PointFloat(208F, 367F);
             DescriptionLabel.Name = "DescriptionLabel";

@@ -3,7 +3,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Drawing.Printing;
 using System.Linq;
-using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.Parameters
@@ -98,7 +97,7 @@ namespace DevExpress.XtraReports.UI
 
     /// <summary>
     /// A report: CreateDocument lays out its bands over its data into Pages (see ReportEngine), ShowPreview shows them
-    /// in a print preview, Print prints them and ShowDesigner shows the bands and controls with their properties.
+    /// in a preview window (drawn by the report itself: Mono's print preview needs an installed printer), Print prints them and ShowDesigner shows the bands and controls with their properties.
     /// </summary>
     public class XtraReport : XtraReportBase
     {
@@ -115,10 +114,11 @@ namespace DevExpress.XtraReports.UI
             PrintingSystem.Document = new ReportEngine(this).CreateDocument();
         }
 
+        /// <summary>Shows the laid-out pages in a preview window whose Print button prints them.</summary>
         public void ShowPreview()
         {
             CreateDocument();
-            new PrintPreviewDialog { Document = CreatePrintDocument(), Text = Name, ShowIcon = false }.Show();
+            ReportEngine.CreatePreviewForm(this, () => CreatePrintDocument().Print()).Show();
         }
 
         public void Print()

@@ -76,6 +76,7 @@ namespace DevExpress.XtraReports.UI
     /// <summary>Base of report controls and bands. Font, alignment and back colour not set are taken from the parent.</summary>
     public class XRControl : Component, ISupportInitialize
     {
+        static readonly Font s_DefaultFont = new Font("Times New Roman", 9.75F);
         Font m_Font;
         TextAlignment? m_TextAlignment;
         Color m_BackColor = Color.Empty;
@@ -101,7 +102,7 @@ namespace DevExpress.XtraReports.UI
 
         public Font Font
         {
-            get { return m_Font ?? Parent?.Font ?? new Font("Times New Roman", 9.75F); }
+            get { return m_Font ?? Parent?.Font ?? s_DefaultFont; }
             set { m_Font = value; }
         }
 

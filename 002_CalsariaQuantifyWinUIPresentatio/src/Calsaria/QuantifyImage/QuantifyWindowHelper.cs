@@ -60,23 +60,18 @@ namespace Calsaria.QuantifyImage
             {
                 { Unit.Nanometers, "nm" }, { Unit.Millimeters, "mm" }, { Unit.Centimeters, "cm" },
                 { Unit.Meters, "m" }, { Unit.Kilometers, "km" }, { Unit.Inches, "in" }, { Unit.Feet, "ft" },
-                { Unit.Yards, "yd" }, { Unit.Miles, "mi" }, { Unit.Microns, "µm" }, { Unit.Pixels, "px" }
+                { Unit.Yards, "yd" }, { Unit.Miles, "mi" }, { Unit.Microns, "µm" }, { Unit.Pixels, "px" },
+                { Unit.Mil, "mil" }, { Unit.Nmi, "nmi" }
             };
         }
 
         /// <summary>
-        /// Index i holds the name of the Unit whose value is i + 1.
+        /// The calibration units, Nanometers (1) to Pixels (11): index i holds the name of the Unit
+        /// whose value is i + 1.
         /// </summary>
         public static string[] GetUnitNames()
         {
-            int count = 0;
-            foreach (Unit unit in Enum.GetValues(typeof(Unit)))
-                count = Math.Max(count, (int)unit);
-
-            string[] names = new string[count];
-            foreach (Unit unit in Enum.GetValues(typeof(Unit)))
-                names[(int)unit - 1] = unit.ToString();
-            return names;
+            return new[] { "Nanometers", "Millimeters", "Centimeters", "Meters", "Kilometers", "Inches", "Feet", "Yards", "Miles", "Microns", "Pixels" };
         }
     }
 }

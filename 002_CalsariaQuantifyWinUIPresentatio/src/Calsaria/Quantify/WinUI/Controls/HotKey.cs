@@ -78,8 +78,11 @@ namespace Calsaria.Quantify.WinUI.Controls
             if (m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN)
                 return false;
 
+            // Keys go to the focused window, so a key meant for this form targets one of its
+            // controls; while another form is active its keys target that form.
             Form form = FindForm();
-            if (form == null || Form.ActiveForm != form)
+            Control target = Control.FromChildHandle(m.HWnd);
+            if (form == null || target == null || (target.FindForm() ?? target) != form)
                 return false;
 
             string name = GetKeyName((Keys)(m.WParam.ToInt64() & 0xFFFF) | Control.ModifierKeys);
