@@ -999,7 +999,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
             : string.Empty);
 
         writer.Write(",");
-        writer.Write(image.UnitValue.ToString());
+        writer.Write(QuantifyWindowHelper.GetUnitName(image.UnitValue));
         writer.WriteLine();
 
         // The header row is written only for images that have measurements.
@@ -1084,7 +1084,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
 
     private void FillUnitComboboxes()
     {
-      var units = Enum.GetNames(typeof(Unit));
+      var units = Enum.GetValues(typeof(Unit)).Cast<Unit>().Distinct().Select(QuantifyWindowHelper.GetUnitName);
 
       foreach (var unit in units)
       {
