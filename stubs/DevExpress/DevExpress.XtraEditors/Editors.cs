@@ -598,10 +598,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A colour editor: a button showing the colour that opens a ColorDialog; EditValue is a Color.</summary>
+    /// <summary>A colour editor: a button filled with the colour, naming it, that opens a ColorDialog; EditValue is a Color.</summary>
     public class ColorEdit : BaseEdit
     {
-        readonly Button m_button = new Button { FlatStyle = FlatStyle.Flat, TextAlign = ContentAlignment.MiddleRight };
+        readonly Button m_button = new Button { FlatStyle = FlatStyle.Flat };
 
         public ColorEdit() : this(new RepositoryItemColorEdit()) { }
 
@@ -637,18 +637,24 @@ namespace DevExpress.XtraEditors
             return value is Color ? value : Color.Empty;
         }
 
+        /// <summary>Fills the box with the colour, with black or white writing to stand out on it.</summary>
         protected override void ShowEditValue()
         {
-            m_button.Text = Properties.GetDisplayText(EditValue);
+            Color color = Color;
+            m_button.BackColor = color.IsEmpty ? Color.Empty : Color.FromArgb(color.R, color.G, color.B);
+            m_button.ForeColor = color.IsEmpty || color.R * 299 + color.G * 587 + color.B * 114 > 128000 ? Color.Black : Color.White;
             m_button.Invalidate();
         }
 
+        /// <summary>Writes the colour's name, or its R, G, B when it has none (drawn here, as a short flat button may leave its own text out).</summary>
         void Button_Paint(object sender, PaintEventArgs e)
         {
-            Rectangle swatch = new Rectangle(3, 3, Math.Max(1, m_button.Height - 7), Math.Max(1, m_button.Height - 7));
-            using (SolidBrush brush = new SolidBrush(Color))
-                e.Graphics.FillRectangle(brush, swatch);
-            e.Graphics.DrawRectangle(Pens.Gray, swatch);
+            Color color = Color;
+            if (color.IsEmpty)
+                return;
+            string text = color.IsNamedColor ? color.Name : color.R + ", " + color.G + ", " + color.B;
+            TextRenderer.DrawText(e.Graphics, text, m_button.Font, m_button.ClientRectangle, m_button.ForeColor,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
         }
     }
 

@@ -33,29 +33,48 @@ namespace DevExpress.XtraEditors
 
     public class TileItemElementCollection : Collection<TileItemElement>
     {
+        internal event EventHandler Changed;
+
+        protected override void InsertItem(int index, TileItemElement item) { base.InsertItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
     }
 
-    /// <summary>A tile: shown as a button with the elements' text over the background image.</summary>
+    /// <summary>A tile: shown as a button with the elements' text over the background image; the button follows later changes of size, text, picture and colours.</summary>
     public class TileItem : Component
     {
         bool m_enabled = true;
         Image m_image;
+        TileItemSize m_itemSize = TileItemSize.Medium;
         internal Button Button;
+
+        public TileItem()
+        {
+            AppearanceItem.Normal.Changed += delegate { UpdateButton(); };
+            Elements.Changed += delegate { UpdateButton(); };
+        }
 
         public event TileItemClickEventHandler ItemClick;
 
         public string Name { get; set; } = "";
         public int Id { get; set; }
         public object Tag { get; set; }
-        public TileItemSize ItemSize { get; set; } = TileItemSize.Medium;
+        public TileItemSize ItemSize
+        {
+            get { return m_itemSize; }
+            set
+            {
+                m_itemSize = value;
+                UpdateButton();
+            }
+        }
         public Image BackgroundImage
         {
             get { return m_image; }
             set
             {
                 m_image = value;
-                if (Button != null)
-                    Button.Image = value;
+                UpdateButton();
             }
         }
         public TileItemContentAlignment BackgroundImageAlignment { get; set; }
@@ -70,8 +89,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 m_enabled = value;
-                if (Button != null)
-                    Button.Enabled = value;
+                UpdateButton();
             }
         }
 
@@ -83,25 +101,32 @@ namespace DevExpress.XtraEditors
 
         internal Button CreateButton()
         {
-            Size size = ItemSize == TileItemSize.Small ? new Size(70, 70) : ItemSize == TileItemSize.Wide ? new Size(310, 150)
-                : ItemSize == TileItemSize.Large ? new Size(310, 310) : new Size(150, 150);
-            AppearanceObject normal = AppearanceItem.Normal;
             Button = new Button
             {
-                Size = size,
-                Text = Text,
-                Enabled = m_enabled,
                 FlatStyle = FlatStyle.Flat,
                 TextAlign = ContentAlignment.BottomLeft,
-                Image = BackgroundImage,
                 ImageAlign = ContentAlignment.MiddleCenter,
                 Margin = new Padding(4)
             };
+            Button.Click += delegate { PerformClick(); };
+            UpdateButton();
+            return Button;
+        }
+
+        /// <summary>Shows the tile's current size, text, picture, state and colours on its button.</summary>
+        void UpdateButton()
+        {
+            if (Button == null)
+                return;
+            Button.Size = m_itemSize == TileItemSize.Small ? new Size(70, 70) : m_itemSize == TileItemSize.Wide ? new Size(310, 150)
+                : m_itemSize == TileItemSize.Large ? new Size(310, 310) : new Size(150, 150);
+            Button.Text = Text;
+            Button.Image = m_image;
+            Button.Enabled = m_enabled;
+            AppearanceObject normal = AppearanceItem.Normal;
             normal.ApplyTo(Button);
             if (normal.ForeColor.IsEmpty)
                 Button.ForeColor = Color.White;
-            Button.Click += delegate { PerformClick(); };
-            return Button;
         }
     }
 
