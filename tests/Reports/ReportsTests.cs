@@ -74,7 +74,7 @@ namespace ZenvoDex.Tests.Reports
             Assert.Matches(@"(?s)^CALSARIA \| Knee \| .*After surgery \| Table of content \| Graph of Knee \| 2 \| Image 1 \| 3 \| Image 2 \| 3 \| .*1 / 3", pages[0]);
             Assert.Matches(@"^CALSARIA \| Graph of Knee \|", pages[1]);
             Assert.Matches(@"(?s)^CALSARIA \| Image 1 \| Measurement \| Length \| Area \| Angle \| Gap \| " + f4(12.5) + @" .*\| Width \| " + f4(40)
-                + @" .*04/03/2021 .*" + Regex.Escape((2.5).ToString(".00")) + @" .*\| Image 2 \| Measurement \| Length \| Area \| Angle \| Gap \| "
+                + @" .*04/03/2021 \| Unit: \| Millimeters \| .*" + Regex.Escape((2.5).ToString(".00")) + @" .*\| Image 2 \| Measurement \| Length \| Area \| Angle \| Gap \| "
                 + f4(13.75) + @" .*\| Height \| " + f4(7) + " .*05/03/2021 .*" + Regex.Escape((3.0).ToString(".00")) + " .*3 / 3", pages[2]);
             Assert.DoesNotMatch("Image 2.*Width|Height.*Image 2", pages[2]);
             Assert.Equal(new[] { 250, 250 }, (int[])result[1]);

@@ -1,6 +1,7 @@
 // Stand-in for the bands and reports of DevExpress.XtraReports.UI and for DevExpress.XtraReports.Parameters, written from the reports in ZenvoDex.
 using System;
 using System.Collections.ObjectModel;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using DevExpress.XtraPrinting;
@@ -140,7 +141,11 @@ namespace DevExpress.XtraReports.UI
             document.PrintPage += (s, e) =>
             {
                 if (index < Pages.Count)
-                    Pages[index++].Draw(e.Graphics);
+                {
+                    Page page = Pages[index++];
+                    using (Bitmap bitmap = page.Render(200F))
+                        e.Graphics.DrawImage(bitmap, 0, 0, page.Width, page.Height);
+                }
                 e.HasMorePages = index < Pages.Count;
             };
             return document;

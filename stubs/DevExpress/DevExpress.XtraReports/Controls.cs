@@ -174,7 +174,7 @@ namespace DevExpress.XtraReports.UI
         internal override float Render(ReportEngine engine, LayoutBlock block, float dx, float dy)
         {
             RectangleF rect = Bounds(dx, dy);
-            TextBrick brick = CreateTextBrick(Text, rect);
+            TextBrick brick = CreateTextBrick(ReportEngine.FillFields(this, Text), rect);
             // Running record numbers count the label's prints in the report, or on the page it lands on.
             if (Summary.Running == SummaryRunning.Report)
                 brick.Text = string.Format(Summary.FormatString, engine.NextCount(this));

@@ -112,6 +112,22 @@ namespace DevExpress.XtraPrinting
             foreach (Brick brick in Bricks)
                 brick.Draw(g);
         }
+
+        /// <summary>
+        /// The page on a white bitmap of dpi pixels per inch, drawn in pixels scaled from hundredths of an inch (libgdiplus draws
+        /// nothing on a bitmap in inch units, nor text on a printer's PostScript page, so preview and print both use this).
+        /// </summary>
+        internal Bitmap Render(float dpi)
+        {
+            var bitmap = new Bitmap((int)(Width * dpi / 100), (int)(Height * dpi / 100));
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Color.White);
+                g.ScaleTransform(dpi / 100, dpi / 100);
+                Draw(g);
+            }
+            return bitmap;
+        }
     }
 
     /// <summary>An entry of the document map: the text of a bookmark and the page it is on.</summary>

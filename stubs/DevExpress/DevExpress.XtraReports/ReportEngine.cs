@@ -386,11 +386,23 @@ namespace DevExpress.XtraReports.UI
                 property.SetValue(control, value);
         }
 
+        /// <summary>A label's text with each [Field] replaced by that column of its report's current row, as a binding without format fills it; left as is where there is no such column.</summary>
+        internal static string FillFields(XRControl control, string text)
+        {
+            XRControl owner = control.Parent;
+            while (owner != null && !(owner is XtraReportBase))
+                owner = owner.Parent;
+            object row = (owner as XtraReportBase)?.CurrentRow;
+            if (row == null || string.IsNullOrEmpty(text))
+                return text;
+            return Regex.Replace(text, @"\[([^\[\]]+)\]", m => ChartPainter.Find(row, m.Groups[1].Value) == null ? m.Value : Convert.ToString(ChartPainter.GetValue(row, m.Groups[1].Value)));
+        }
+
         static Graphics CreateMeasureGraphics()
         {
+            // Scaled as Page.Render draws (libgdiplus measures text under a transform a little wider than without).
             Graphics g = Graphics.FromImage(new Bitmap(1, 1));
-            g.PageUnit = GraphicsUnit.Inch;
-            g.PageScale = 0.01F;
+            g.ScaleTransform(0.96F, 0.96F);
             return g;
         }
 
@@ -408,14 +420,7 @@ namespace DevExpress.XtraReports.UI
             var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.Gray };
             foreach (Page page in report.Pages)
             {
-                var bitmap = new Bitmap(816, 1056);
-                using (Graphics g = Graphics.FromImage(bitmap))
-                {
-                    g.Clear(Color.White);
-                    g.PageUnit = GraphicsUnit.Inch;
-                    g.PageScale = 0.01F;
-                    page.Draw(g);
-                }
+                Bitmap bitmap = page.Render(96F);
                 pages.Controls.Add(new PictureBox { Image = bitmap, Size = bitmap.Size, Margin = new Padding(10) });
             }
             var tools = new ToolStrip { Dock = DockStyle.Top };
