@@ -511,16 +511,30 @@ namespace DevExpress.XtraBars
             m_editors[link] = editor;
             int width = link.Width > 0 ? link.Width : (Width > 0 ? Width : 100);
             editor.Width = width;
+            // An editor keeps the editors' font, not the larger one of the tool bar, so its text fits its width.
+            editor.Font = Control.DefaultFont;
             bool showCaption = link.InMenu || link.PaintStyle == BarItemPaintStyle.Caption || link.PaintStyle == BarItemPaintStyle.CaptionGlyph;
             if (!showCaption)
                 return new ToolStripControlHost(editor) { AutoSize = false, Width = width, Height = editor.Height };
-            Label label = new Label { AutoSize = true, Text = Caption, TextAlign = ContentAlignment.MiddleLeft, Dock = DockStyle.Left };
-            Panel panel = new Panel { Height = editor.Height, BackColor = Color.Transparent };
-            editor.Dock = DockStyle.Fill;
+            Label label = new Label { AutoSize = true, Text = Caption, TextAlign = ContentAlignment.MiddleLeft };
+            Panel panel = new Panel { Height = editor.Height };
+            label.Top = (panel.Height - label.Height) / 2;
+            editor.Dock = DockStyle.Right;
             panel.Controls.Add(editor);
             panel.Controls.Add(label);
-            panel.Width = label.PreferredWidth + width;
-            return new ToolStripControlHost(panel) { AutoSize = false, Width = panel.Width, Height = panel.Height };
+            ToolStripControlHost host = new ToolStripControlHost(panel) { AutoSize = false, Height = panel.Height };
+            // The label sizes to its text in the font it takes from the bar, the editor keeps its width; the host
+            // takes the panel's minimum size.
+            EventHandler fit = delegate
+            {
+                panel.MinimumSize = new Size(label.Width + 4 + width, panel.Height);
+                host.Width = panel.MinimumSize.Width;
+                if (host.Owner != null && host.Owner.Parent is BarDockControl)
+                    host.Owner.Parent.PerformLayout();
+            };
+            label.SizeChanged += fit;
+            fit(label, EventArgs.Empty);
+            return host;
         }
 
         internal override void UpdateStripItem(BarItemLink link)
@@ -617,6 +631,7 @@ namespace DevExpress.XtraBars
         {
             base.OnLayout(levent);
             bool vertical = Dock == DockStyle.Left || Dock == DockStyle.Right;
+            int room = vertical ? Height : Width;
             int position = 0;
             foreach (IGrouping<int, Bar> row in m_bars.Where(b => b.Visible).GroupBy(b => b.DockRow).OrderBy(g => g.Key))
             {
@@ -626,6 +641,13 @@ namespace DevExpress.XtraBars
                 {
                     ToolStrip strip = bar.Strip;
                     Size size = MeasureStrip(strip, vertical);
+                    // A bar that does not fit after the bars before it in its row goes onto a new line.
+                    if (offset > 0 && offset + (vertical ? size.Height : size.Width) > room)
+                    {
+                        position += thickness;
+                        offset = 0;
+                        thickness = 0;
+                    }
                     bool whole = bar.OptionsBar.UseWholeRow || strip is MenuStrip;
                     if (vertical)
                     {
@@ -639,6 +661,7 @@ namespace DevExpress.XtraBars
                         offset += strip.Width;
                         thickness = Math.Max(thickness, size.Height);
                     }
+                    strip.PerformLayout();
                 }
                 position += thickness;
             }
