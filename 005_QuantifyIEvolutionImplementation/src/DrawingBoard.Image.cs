@@ -34,7 +34,8 @@ namespace Quantify.IEvolutionImplementation
                 double pixels = (double)image.Width * image.Height;
                 double factor = m_MaxSize > 0 && pixels > m_MaxSize * 1000000 ? Math.Sqrt(m_MaxSize * 1000000 / pixels) : 1;
                 bitmap = new Bitmap(image, Math.Max(1, (int)(image.Width * factor)), Math.Max(1, (int)(image.Height * factor)));
-                bitmap.SetResolution(image.HorizontalResolution * (float)factor, image.VerticalResolution * (float)factor);
+                if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)
+                    bitmap.SetResolution(image.HorizontalResolution * (float)factor, image.VerticalResolution * (float)factor);
             }
             InitializeAnnotations();
             m_Viewer.Image.Bitmap = bitmap;

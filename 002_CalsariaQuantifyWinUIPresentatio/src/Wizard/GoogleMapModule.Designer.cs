@@ -218,7 +218,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
                     gf.CopyFromScreen(sourcePointww, destinationPoint, blockRegionSize);
                 }
 
-                bmp.Save(System.Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\ZenvoDexApp\map.png");
+                string folder = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "ZenvoDexApp");
+                Directory.CreateDirectory(folder);
+                bmp.Save(Path.Combine(folder, "map.png"));
             }
             
         }
