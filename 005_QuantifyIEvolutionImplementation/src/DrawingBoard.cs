@@ -133,11 +133,7 @@ namespace Quantify.IEvolutionImplementation
         public double CalibrationLenght
         {
             get { return m_Calibration.CalibrationLenght; }
-            set
-            {
-                m_Calibration.CalibrationLenght = value;
-                CalibrationChanged();
-            }
+            set { ChangeCalibration(() => m_Calibration.CalibrationLenght = value); }
         }
 
         public Unit CalibrationUnit
@@ -145,9 +141,11 @@ namespace Quantify.IEvolutionImplementation
             get { return m_CalibrationUnit; }
             set
             {
-                m_CalibrationUnit = value;
-                m_Calibration.CalibrationMeasureUnit = (IEMeasureUnits)(int)value;
-                CalibrationChanged();
+                ChangeCalibration(() =>
+                {
+                    m_CalibrationUnit = value;
+                    m_Calibration.CalibrationMeasureUnit = (IEMeasureUnits)(int)value;
+                });
             }
         }
 
@@ -504,6 +502,26 @@ namespace Quantify.IEvolutionImplementation
             SetCurrentDrawingBordeState();
         }
 
+        /// <summary>
+        /// Applies a new calibration; each figure whose values it changes is reported through
+        /// FigureChanged, so the measurements stored for the figures follow.
+        /// </summary>
+        private void ChangeCalibration(Action change)
+        {
+            List<IEObject> objects = Objects;
+            List<QFigure> before = objects.Select(o => MakeFigure(o, m_CalibrationUnit)).ToList();
+            change();
+            CalibrationChanged();
+            for (int i = 0; i < objects.Count; i++)
+            {
+                QFigure now = MakeFigure(objects[i], m_CalibrationUnit);
+                if (now.Length != before[i].Length || now.Area != before[i].Area || now.Width != before[i].Width || now.Height != before[i].Height)
+                {
+                    FigureChanged?.Invoke(this, new QFigureEventArgs(now));
+                }
+            }
+        }
+
         public QFigure GetFigure(string name, Unit unit)
         {
             IEObject obj = Find(name);
@@ -640,8 +658,7 @@ namespace Quantify.IEvolutionImplementation
         {
             if (calibrationBarLength > 0)
             {
-                m_DistancePerPixel = CalibrationLenght / calibrationBarLength;
-                CalibrationChanged();
+                ChangeCalibration(() => m_DistancePerPixel = CalibrationLenght / calibrationBarLength);
             }
         }
 
@@ -819,9 +836,8 @@ namespace Quantify.IEvolutionImplementation
                     Stamp((Color)arguments[0], arguments[1], (string)arguments[2]);
                     break;
                 case DrawingBoardMode.Measure:
-                    m_DistancePerPixel = Convert.ToDouble(arguments[0]);
+                    ChangeCalibration(() => m_DistancePerPixel = Convert.ToDouble(arguments[0]));
                     tools.PutPolyline = true;
-                    CalibrationChanged();
                     break;
             }
             m_Mode = mode;

@@ -133,8 +133,10 @@ namespace ZenvoDex.Tests.Main
 
                 string csv = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
                 window.ExportToCsv(ProjectExplorerLevel.Course, csv);
+                window.CalibrationLenghtValuebarEditItem.EditValue = 100.0;
+                string recalibrated = string.Join(";", new XPCollection<QMeasurement>(new UnitOfWork()).Select(m => m.Name + "=" + m.Length));
                 window.Close();
-                return new[] { (shown != null && shown == explorer.ActiveImage && shown.ImagePath == image).ToString(), window.DrawingBoard.CurrentDrawingBoardState.ToString(), rows.ToString(), stored, File.ReadAllText(csv) };
+                return new[] { (shown != null && shown == explorer.ActiveImage && shown.ImagePath == image).ToString(), window.DrawingBoard.CurrentDrawingBoardState.ToString(), rows.ToString(), stored, File.ReadAllText(csv), recalibrated };
             });
 
             Assert.Equal("True", result[0]);
@@ -142,6 +144,7 @@ namespace ZenvoDex.Tests.Main
             Assert.Equal("2", result[2]);
             Assert.Equal("Ruler=50 mm;Figure1=50 mm", result[3]);
             Assert.Contains("Figure1,50.0000,0.0000", result[4]);
+            Assert.Equal("Ruler=100;Figure1=100", result[5]);
         }
 
         [Fact]

@@ -218,9 +218,12 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             m_BoardImage = ProjectExplorer.ActiveImage;
             m_LoadingImage = true;
             DrawingBoard.LoadImageAndFigures(info);
-            m_LoadingImage = false;
+            // Storing the unit puts the new image's calibration (length 1) on the board until its
+            // length is stored; the figures have no measurements yet.
+            double length = DrawingBoard.CalibrationLenght;
             ProjectExplorer.SetImageUnit(DrawingBoard.CalibrationUnit);
-            ProjectExplorer.SetImageCalibrationLength(DrawingBoard.CalibrationLenght);
+            ProjectExplorer.SetImageCalibrationLength(length);
+            m_LoadingImage = false;
             // The figures follow the board's calibration block (CalibrationProperties, 28 bytes) in
             // the exported data.
             byte[] figures = info.binaryItem.Data.Skip(ExportedCalibrationSize).ToArray();
