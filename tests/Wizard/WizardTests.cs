@@ -267,6 +267,7 @@ namespace ZenvoDex.Tests.Wizard
                         };
                         Button(wizard, "Calibrate");
                         Assert.Equal("True 20 mm", Calibration(Board(wizard)));
+                        Assert.True(Page(wizard).nextButtonPanel.Enabled);
                         Arrow(Page(wizard).prevButtonPanel);
                     },
                     (run, wizard) =>
@@ -391,7 +392,7 @@ namespace ZenvoDex.Tests.Wizard
                             run.WaitFor(video.Viewer.Image.Bitmap != null);
                             Button(wizard, "VideoStopButton");
                             // The page takes the frame on a click of its arrow panel.
-                            typeof(Control).GetMethod("OnClick", Members).Invoke(video.nextButtonPanel, new object[] { EventArgs.Empty });
+                            Arrow(video.nextButtonPanel);
                             Assert.IsType<AdjustModule>(Page(wizard));
                             frame = ImageSize(Board(wizard));
                             Button(wizard, "Cancel");

@@ -252,9 +252,11 @@ namespace DevExpress.XtraBars.Docking2010
             }
         }
 
+        /// <summary>A click on a button is a click on the panel too: ButtonClick, then the panel's Click.</summary>
         void IButtonOwner.RaiseButtonClick(WindowsUIButton button)
         {
             ButtonClick?.Invoke(this, new ButtonEventArgs(button));
+            OnClick(EventArgs.Empty);
         }
 
         void IButtonOwner.RaiseButtonChecked(WindowsUIButton button)
@@ -581,8 +583,14 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         public int SelectedItemIndex { get; internal set; }
     }
 
+    /// <summary>The documents of a page group; an index past either end gives null.</summary>
     public class DocumentCollectionOf<T> : Collection<T> where T : BaseDocument
     {
+        public new T this[int index]
+        {
+            get { return index >= 0 && index < Count ? base[index] : null; }
+        }
+
         public void AddRange(T[] documents)
         {
             foreach (T document in documents)
@@ -744,7 +752,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             RaiseDocumentActivated(document);
         }
 
-        /// <summary>Shows a flyout as a modal dialog with its document and buttons; FlyoutHidden gets the button chosen.</summary>
+        /// <summary>Shows a flyout as a modal dialog with its document and buttons; FlyoutHidden gets the button chosen, then the document under it is activated again.</summary>
         public void ActivateContainer(IContentContainer container)
         {
             Flyout flyout = container as Flyout;
@@ -762,6 +770,9 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             FlyoutHidden?.Invoke(this, new FlyoutResultEventArgs(result));
             if (flyout.Document != null)
                 ReleaseControl(flyout.Document);
+            // With the flyout gone, the document under it is the active one again.
+            if (ActiveDocument != null)
+                RaiseDocumentActivated(ActiveDocument);
         }
 
         DialogResult ShowFlyout(Flyout flyout)
