@@ -717,12 +717,18 @@ namespace Quantify.IEvolutionImplementation
             video.Run();
         }
 
+        /// <summary>
+        /// Ends the recording and connects to the recorded clip, so that it can be played back.
+        /// </summary>
         public void StopVideoRecord()
         {
             IEDirectShow video = m_Viewer.DirectShow;
+            string recorded = video.FileOutput;
             video.Stop();
             video.Disconnect();
             video.FileOutput = string.Empty;
+            video.FileInput = recorded;
+            video.Connect();
         }
 
         public void PauseVideo()

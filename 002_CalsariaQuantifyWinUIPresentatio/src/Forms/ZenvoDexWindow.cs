@@ -1069,7 +1069,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             ViewDecimalsBarEditItem.EditValue = 2;
             ThicknessBarEditItem.EditValue = (int)Thickness.Medium;
             ColorBarEditItem.EditValue = Color.Black;
-            ShowResultBoxesBarCheckItem.Checked = false;
+            ShowResultBoxesBarCheckItem.Checked = true;
         }
 
         private void AboutBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
