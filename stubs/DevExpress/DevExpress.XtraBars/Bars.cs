@@ -240,6 +240,15 @@ namespace DevExpress.XtraBars
 
         protected abstract ToolStripItem CreateStripItem(BarItemLink link);
 
+        /// <summary>Shows a check item's or a check button's state on its strip item.</summary>
+        protected static void ShowChecked(ToolStripItem strip, bool value)
+        {
+            if (strip is ToolStripButton)
+                ((ToolStripButton)strip).Checked = value;
+            else if (strip is ToolStripMenuItem)
+                ((ToolStripMenuItem)strip).Checked = value;
+        }
+
         internal virtual void UpdateStripItem(BarItemLink link)
         {
             ToolStripItem strip = link.StripItem;
@@ -342,10 +351,7 @@ namespace DevExpress.XtraBars
         internal override void UpdateStripItem(BarItemLink link)
         {
             base.UpdateStripItem(link);
-            if (link.StripItem is ToolStripButton)
-                ((ToolStripButton)link.StripItem).Checked = m_down;
-            else if (link.StripItem is ToolStripMenuItem)
-                ((ToolStripMenuItem)link.StripItem).Checked = m_down;
+            ShowChecked(link.StripItem, m_down);
         }
 
         internal override void UncheckInGroup(int groupIndex)
@@ -399,10 +405,7 @@ namespace DevExpress.XtraBars
         internal override void UpdateStripItem(BarItemLink link)
         {
             base.UpdateStripItem(link);
-            if (link.StripItem is ToolStripButton)
-                ((ToolStripButton)link.StripItem).Checked = m_checked;
-            else if (link.StripItem is ToolStripMenuItem)
-                ((ToolStripMenuItem)link.StripItem).Checked = m_checked;
+            ShowChecked(link.StripItem, m_checked);
         }
 
         internal override void UncheckInGroup(int groupIndex)
