@@ -4,6 +4,9 @@ using Calsaria.Quantify.Common;
 using Quantify.Common.Tools;
 using Xunit;
 
+// Mono's Windows Forms is reliable with one UI thread at a time: the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ZenvoDex.Tests.Common
 {
     public class CommonTests
