@@ -71,6 +71,17 @@ namespace ZenvoDex.Tests.Main
             return window;
         }
 
+        /// <summary>A blank 200 x 100 PNG file in the temp folder.</summary>
+        public static string NewImage()
+        {
+            string image = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
+            using (Bitmap bitmap = new Bitmap(200, 100))
+            {
+                bitmap.Save(image, ImageFormat.Png);
+            }
+            return image;
+        }
+
         public static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
@@ -113,11 +124,7 @@ namespace ZenvoDex.Tests.Main
             string[] result = (string[])ProgramRun.Start(() =>
             {
                 ZenvoDexWindow window = ProgramRun.OpenWindow();
-                string image = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
-                using (Bitmap bitmap = new Bitmap(200, 100))
-                {
-                    bitmap.Save(image, ImageFormat.Png);
-                }
+                string image = ProgramRun.NewImage();
                 window.OpenImageFile(image);
                 IProjectExplorer explorer = window.ProjectExplorer;
                 var imagesGrid = (DevExpress.XtraGrid.Views.Grid.GridView)ProgramRun.Field(explorer, "UxImagesGrid");

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -234,11 +233,7 @@ namespace ZenvoDex.Tests.Wizard
             string[] result = (string[])ProgramRun.Start(() =>
             {
                 ZenvoDexWindow window = ProgramRun.OpenWindow();
-                string image = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
-                using (Bitmap bitmap = new Bitmap(200, 100))
-                {
-                    bitmap.Save(image, ImageFormat.Png);
-                }
+                string image = ProgramRun.NewImage();
                 new WizardRun(
                     (run, wizard) =>
                     {
