@@ -690,13 +690,16 @@ namespace Quantify.IEvolutionImplementation
             }
         }
 
+        /// <summary>
+        /// Shows the camera, also after a recording left its clip as the input.
+        /// </summary>
         public void StartVideoShow()
         {
-            if (!m_Viewer.DirectShow.Connected)
-            {
-                SetVideoMode(true);
-            }
-            m_Viewer.DirectShow.Run();
+            IEDirectShow video = m_Viewer.DirectShow;
+            video.Disconnect();
+            video.FileInput = string.Empty;
+            SetVideoMode(true);
+            video.Run();
         }
 
         public void StopVideoShow()
@@ -746,16 +749,16 @@ namespace Quantify.IEvolutionImplementation
         /// </summary>
         public void SetVideoPosition(int position)
         {
-            m_Viewer.DirectShow.Position = m_Viewer.DirectShow.Duration / 1000 * position;
+            m_Viewer.DirectShow.Position = m_Viewer.DirectShow.Duration * position / 1000;
         }
 
         /// <summary>
-        /// Position on a scale of 0 to 1000; -1 at the end.
+        /// Position on a scale of 0 to 1000; -1 at the end (a playback may end past the duration).
         /// </summary>
         public int GetVideoPosition()
         {
             IEDirectShow video = m_Viewer.DirectShow;
-            if (video.Duration == video.Position)
+            if (video.Position >= video.Duration)
             {
                 return -1;
             }

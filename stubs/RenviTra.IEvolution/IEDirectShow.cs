@@ -112,9 +112,10 @@ namespace RenviTra.IEvolution
             set
             {
                 m_Position = Math.Max(0, Math.Min(value, Duration));
-                if (m_ClipFrames != null && m_Position < Duration)
+                if (m_ClipFrames != null && m_ClipFrames.Count > 0)
                 {
-                    Deliver(ReadClipFrame((int)(m_Position / FrameInterval)));
+                    // The end of the clip shows its last frame.
+                    Deliver(ReadClipFrame((int)Math.Min(m_Position / FrameInterval, m_ClipFrames.Count - 1)));
                 }
             }
         }

@@ -175,28 +175,5 @@ namespace ZenvoDex.Tests.DrawingBoard
             Assert.Null(board.GetFigure("Figure1", Unit.Millimeters));
             Assert.Equal(11, board.GetFigure("Crack", Unit.Millimeters).Length, 6);
         }
-
-        [Fact]
-        public void AStoppedRecordingIsTheClipThatPlaysBack()
-        {
-            IDrawingBoard board = Board();
-            board.StartVideoRecord();
-            Pump(600);
-            board.StopVideoRecord();
-            Assert.Equal(0, board.GetVideoPosition());
-            board.PlayVideo();
-            Pump(300);
-            Assert.NotEqual(0, board.GetVideoPosition());
-        }
-
-        private static void Pump(int milliseconds)
-        {
-            var watch = System.Diagnostics.Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
     }
 }

@@ -82,6 +82,17 @@ namespace ZenvoDex.Tests.Main
             return image;
         }
 
+        /// <summary>Lets the window's and the camera's timers run for a while.</summary>
+        public static void Pump(int milliseconds)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         public static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
@@ -152,6 +163,40 @@ namespace ZenvoDex.Tests.Main
             Assert.Equal("Ruler=50 mm;Figure1=50 mm", result[3]);
             Assert.Contains("Figure1,50.0000,0.0000", result[4]);
             Assert.Equal("Ruler=100;Figure1=100", result[5]);
+        }
+
+        [Fact]
+        public void DirectVideoStrip_RecordsStepsBothWaysPlaysToTheEndAndShowsTheCameraAgain()
+        {
+            string result = (string)ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = ProgramRun.OpenWindow();
+                Action directVideo = () => typeof(DevExpress.XtraBars.BarItem).GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window.barButtonItem11, null);
+                directVideo();
+                window.recDirectVideoButton.PerformClick();
+                ProgramRun.Pump(1000);
+                window.stopDirectVideoButton.PerformClick();
+                var positions = new System.Collections.Generic.List<int>();
+                foreach (var button in new[] { window.forwardDirectVideoButton, window.forwardDirectVideoButton, window.backDirectVideoButton })
+                {
+                    button.PerformClick();
+                    positions.Add(window.hScrollBar1.Value);
+                }
+                window.hScrollBar2.EditValue = 5;
+                positions.Add(window.hScrollBar1.Value);
+                window.playDirectVideoButton.PerformClick();
+                ProgramRun.Pump(1500);
+                positions.Add(window.hScrollBar1.Value);
+                positions.Add(Convert.ToInt32(window.hScrollBar2.EditValue));
+                directVideo();
+                directVideo();
+                positions.Add(window.DrawingBoard.GetVideoPosition());
+                bool open = window.Visible;
+                window.Close();
+                return open + " " + string.Join(",", positions);
+            });
+
+            Assert.Equal("True 10,20,10,500,1000,10,-1", result);
         }
 
         [Fact]

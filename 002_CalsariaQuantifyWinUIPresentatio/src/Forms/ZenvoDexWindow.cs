@@ -296,11 +296,17 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // Positions run 0..1000; the board gives -1 while it holds no recording.
-            int position = Math.Max(0, DrawingBoard.GetVideoPosition());
+            // Positions run 0..1000; the board gives -1 at the end of the recording (and while it
+            // holds none), where the playback stops. The toolbar slider has a range of its own.
+            int position = DrawingBoard.GetVideoPosition();
+            if (position == -1)
+            {
+                timer1.Stop();
+                position = 1000;
+            }
             m_SettingVideoPosition = true;
             hScrollBar1.Value = position;
-            hScrollBar2.EditValue = position;
+            hScrollBar2.EditValue = position * repositoryItemTrackBar1.Maximum / 1000;
             m_SettingVideoPosition = false;
         }
 
@@ -1320,11 +1326,13 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         }
 
         /// <summary>
-        /// Steps through the recording by a hundredth of its length (positions run 0..1000).
+        /// Steps through the recording by a hundredth of its length (positions run 0..1000; -1 is
+        /// the end).
         /// </summary>
         private void MoveVideo(int step)
         {
-            SetVideoPosition(Math.Max(0, Math.Min(1000, DrawingBoard.GetVideoPosition() + step)));
+            int position = DrawingBoard.GetVideoPosition();
+            SetVideoPosition(Math.Max(0, Math.Min(1000, (position == -1 ? 1000 : position) + step)));
         }
 
         private void SetVideoPosition(int position)
@@ -1396,7 +1404,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         {
             if (hScrollBar2.EditValue != null)
             {
-                SetVideoPosition(Convert.ToInt32(hScrollBar2.EditValue));
+                SetVideoPosition(Convert.ToInt32(hScrollBar2.EditValue) * 1000 / repositoryItemTrackBar1.Maximum);
             }
         }
 
