@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Calsaria.Quantify.Framework;
+using DevExpress.XtraPrinting;
 using Quantify.Common.Enums;
 using Quantify.Common.Tools.ImagesMetaData;
 using Quantify.Common.Tools.ImagesMetaData.DataItems;
@@ -554,13 +554,7 @@ namespace Quantify.IEvolutionImplementation
         {
             if (HasImage)
             {
-                Bitmap bitmap = ImageWithResults();
-                ShowPrintPreview((s, e) =>
-                {
-                    Rectangle m = e.MarginBounds;
-                    float k = Math.Min((float)m.Width / bitmap.Width, (float)m.Height / bitmap.Height);
-                    e.Graphics.DrawImage(bitmap, m.Left, m.Top, bitmap.Width * k, bitmap.Height * k);
-                });
+                PrintPreview.ShowDialog(ImageWithResults(), null);
             }
         }
 
@@ -590,24 +584,13 @@ namespace Quantify.IEvolutionImplementation
                 }
                 text.AppendLine();
             }
-            ShowPrintPreview((s, e) =>
+            PrintPreview.ShowDialog((s, e) =>
             {
                 using (Font font = new Font(FontFamily.GenericSansSerif, 10))
                 {
                     e.Graphics.DrawString(text.ToString(), font, Brushes.Black, e.MarginBounds);
                 }
-            });
-        }
-
-        private void ShowPrintPreview(PrintPageEventHandler printPage)
-        {
-            using (PrintDocument document = new PrintDocument())
-            using (PrintPreviewDialog dialog = new PrintPreviewDialog())
-            {
-                document.PrintPage += printPage;
-                dialog.Document = document;
-                dialog.ShowDialog();
-            }
+            }, null);
         }
 
         #endregion

@@ -155,6 +155,61 @@ namespace ZenvoDex.Tests.Main
         }
 
         [Fact]
+        public void PrintImageResultsAndGraph_PreviewPagesDrawnFromTheCourse()
+        {
+            string[] previews = (string[])ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = ProgramRun.OpenWindow();
+                foreach (int end in new[] { 60, 110 })
+                {
+                    window.OpenImageFile(ProgramRun.NewImage());
+                    window.CalibrationLenghtValuebarEditItem.EditValue = 50.0;
+                    window.DrawingBoard.AddFigure(new QFigure(null) { Name = "Ruler", FigureType = MeasurementType.Ruler, Points = { new Point(10, 20), new Point(110, 20) } });
+                    window.DrawingBoard.AddFigure(new QFigure(null) { Name = "Figure1", FigureType = MeasurementType.ContinuousLine, Points = { new Point(10, 50), new Point(end, 50) } });
+                }
+                var shown = new System.Collections.Generic.List<string>();
+                Timer timer = new Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    Form preview = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f != window);
+                    if (preview != null)
+                    {
+                        shown.Add(string.Join(" ", preview.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<PictureBox>().Select(p => Bands((Bitmap)p.Image))));
+                        preview.Close();
+                    }
+                };
+                timer.Start();
+                foreach (object item in new object[] { window.PrintImageBarButtonItem, window.PrintResultsBarButtonItem, window.PrintGraphButton })
+                {
+                    item.GetType().GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, null);
+                }
+                timer.Stop();
+                window.Close();
+                return shown.ToArray();
+            });
+
+            // The image's two figures; the table's header and the shown image's two measurements; the
+            // chart of Figure1 over both images (an empty chart prints nothing).
+            Assert.Equal("2", previews[0]);
+            Assert.Equal("3", previews[1]);
+            Assert.NotEqual("0", previews[2]);
+        }
+
+        /// <summary>How many bands of rows with dark pixels a page holds (a line of text, a figure, a chart).</summary>
+        private static int Bands(Bitmap page)
+        {
+            int bands = 0;
+            bool inked = false;
+            for (int y = 0; y < page.Height; y++)
+            {
+                bool row = Enumerable.Range(0, page.Width).Any(x => page.GetPixel(x, y).GetBrightness() < 0.5F);
+                bands += row && !inked ? 1 : 0;
+                inked = row;
+            }
+            return bands;
+        }
+
+        [Fact]
         public void LanguageItem_StoresTheChosenLanguage()
         {
             string language = (string)ProgramRun.Start(() =>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -1256,13 +1255,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         {
             RefreshChart();
             using (Bitmap graph = new Bitmap(Math.Max(1, chartControl1.Width), Math.Max(1, chartControl1.Height)))
-            using (PrintDocument document = new PrintDocument())
-            using (PrintPreviewDialog preview = new PrintPreviewDialog())
             {
                 chartControl1.DrawToBitmap(graph, new Rectangle(Point.Empty, graph.Size));
-                document.PrintPage += (s, args) => args.Graphics.DrawImage(graph, args.MarginBounds.Location);
-                preview.Document = document;
-                preview.ShowDialog(this);
+                DevExpress.XtraPrinting.PrintPreview.ShowDialog(graph, this);
             }
         }
 

@@ -189,9 +189,7 @@ namespace DevExpress.XtraGrid
             ColumnView view = m_mainView as ColumnView;
             if (view == null)
                 return;
-            using (PrintDocument document = view.CreatePrintDocument())
-            using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = document })
-                dialog.ShowDialog(FindForm());
+            PrintPreview.ShowDialog(view.CreatePrintPage(), FindForm());
         }
 
         public void BeginInit() { }
@@ -788,12 +786,10 @@ namespace DevExpress.XtraGrid.Views.Base
             return value == null ? "" : Convert.ToString(value, CultureInfo.CurrentCulture);
         }
 
-        internal PrintDocument CreatePrintDocument()
+        internal PrintPageEventHandler CreatePrintPage()
         {
-            PrintDocument document = new PrintDocument();
             int next = 0;
-            document.BeginPrint += delegate { next = 0; };
-            document.PrintPage += (s, e) =>
+            return (s, e) =>
             {
                 List<GridColumn> columns = VisibleColumns;
                 Rectangle m = e.MarginBounds;
@@ -815,7 +811,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 e.HasMorePages = next < RowCount;
             };
-            return document;
         }
 
         PropertyDescriptor Property(GridColumn column)

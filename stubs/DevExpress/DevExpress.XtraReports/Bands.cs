@@ -119,13 +119,13 @@ namespace DevExpress.XtraReports.UI
         public void ShowPreview()
         {
             CreateDocument();
-            ReportEngine.CreatePreviewForm(this, () => CreatePrintDocument().Print()).Show();
+            PrintPreview.CreateForm("Preview: " + GetType().Name, Pages.Select(page => page.Render(96F)), PrintPages).Show();
         }
 
         public void Print()
         {
             CreateDocument();
-            CreatePrintDocument().Print();
+            PrintPages();
         }
 
         public void ShowDesigner()
@@ -133,22 +133,9 @@ namespace DevExpress.XtraReports.UI
             ReportEngine.CreateDesignerForm(this).Show();
         }
 
-        PrintDocument CreatePrintDocument()
+        void PrintPages()
         {
-            var document = new PrintDocument { DocumentName = Name };
-            int index = 0;
-            document.BeginPrint += (s, e) => index = 0;
-            document.PrintPage += (s, e) =>
-            {
-                if (index < Pages.Count)
-                {
-                    Page page = Pages[index++];
-                    using (Bitmap bitmap = page.Render(200F))
-                        e.Graphics.DrawImage(bitmap, 0, 0, page.Width, page.Height);
-                }
-                e.HasMorePages = index < Pages.Count;
-            };
-            return document;
+            PrintPreview.Print(Name, Pages.Count, index => Pages[index].Render(200F));
         }
     }
 }

@@ -413,23 +413,6 @@ namespace DevExpress.XtraReports.UI
                 return string.IsNullOrEmpty(text) ? SizeF.Empty : s_Measure.MeasureString(text, font, width > 0 ? (int)Math.Max(1, width) : int.MaxValue);
         }
 
-        /// <summary>The pages one under another in a scrolling window, with a Print button.</summary>
-        internal static Form CreatePreviewForm(XtraReport report, Action print)
-        {
-            var form = new Form { Text = "Preview: " + report.GetType().Name, Width = 900, Height = 800 };
-            var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.Gray };
-            foreach (Page page in report.Pages)
-            {
-                Bitmap bitmap = page.Render(96F);
-                pages.Controls.Add(new PictureBox { Image = bitmap, Size = bitmap.Size, Margin = new Padding(10) });
-            }
-            var tools = new ToolStrip { Dock = DockStyle.Top };
-            tools.Items.Add("Print", null, (s, e) => print());
-            form.Controls.Add(pages);
-            form.Controls.Add(tools);
-            return form;
-        }
-
         /// <summary>The designer stand-in: the report's bands and controls in a tree, the selected one's properties beside it.</summary>
         internal static Form CreateDesignerForm(XtraReport report)
         {
