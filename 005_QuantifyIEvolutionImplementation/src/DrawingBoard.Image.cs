@@ -428,11 +428,18 @@ namespace Quantify.IEvolutionImplementation
         #region Adjusting
 
         /// <summary>
-        /// After the image was changed by a tool: undo step, result boxes, state and ImageChanged.
+        /// After the image was changed by a tool: the figures it moved (rotate, crop) reported through
+        /// FigureChanged against the kept state on top of the undo stack, undo step, result boxes,
+        /// state and ImageChanged.
         /// </summary>
         private void ImageProcessed()
         {
             m_Viewer.UpdateImage();
+            List<IEObject> before = m_Undo.Peek().Objects;
+            foreach (IEObject obj in Objects.Where(o => !before.Any(b => b.IsEquals(o))))
+            {
+                Raise(FigureChanged, obj);
+            }
             FiguresChanged();
             RaiseImageChanged();
         }

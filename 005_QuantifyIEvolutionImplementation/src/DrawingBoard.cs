@@ -503,8 +503,8 @@ namespace Quantify.IEvolutionImplementation
         }
 
         /// <summary>
-        /// Applies a new calibration; each figure whose values it changes is reported through
-        /// FigureChanged, so the measurements stored for the figures follow.
+        /// Applies a new calibration (or a new ruler); each figure kept on the board whose values it
+        /// changes is reported through FigureChanged, so the measurements stored for the figures follow.
         /// </summary>
         private void ChangeCalibration(Action change)
         {
@@ -515,7 +515,7 @@ namespace Quantify.IEvolutionImplementation
             for (int i = 0; i < objects.Count; i++)
             {
                 QFigure now = MakeFigure(objects[i], m_CalibrationUnit);
-                if (now.Length != before[i].Length || now.Area != before[i].Area || now.Width != before[i].Width || now.Height != before[i].Height)
+                if (Objects.Contains(objects[i]) && (now.Length != before[i].Length || now.Area != before[i].Area || now.Width != before[i].Width || now.Height != before[i].Height))
                 {
                     FigureChanged?.Invoke(this, new QFigureEventArgs(now));
                 }
@@ -641,12 +641,15 @@ namespace Quantify.IEvolutionImplementation
             {
                 return;
             }
-            m_CalibrationUnit = ruler.Unit;
-            m_Calibration.CalibrationMeasureUnit = (IEMeasureUnits)(int)ruler.Unit;
-            m_Calibration.CalibrationLenght = ruler.Length;
             QFigure style = new QFigure(null) { FigureType = MeasurementType.Ruler, FigureColor = ruler.FigureColor, FigureLineWidth = ruler.FigureLineWidth };
             IEObject obj = new IEObjectRuler(points[0], points[1]);
-            AddObject(obj, string.IsNullOrEmpty(ruler.Name) ? RulerName : ruler.Name, style);
+            ChangeCalibration(() =>
+            {
+                m_CalibrationUnit = ruler.Unit;
+                m_Calibration.CalibrationMeasureUnit = (IEMeasureUnits)(int)ruler.Unit;
+                m_Calibration.CalibrationLenght = ruler.Length;
+                AddObject(obj, string.IsNullOrEmpty(ruler.Name) ? RulerName : ruler.Name, style);
+            });
             Raise(FigureCreated, obj);
             FiguresChanged();
         }
@@ -712,10 +715,18 @@ namespace Quantify.IEvolutionImplementation
 
         #region Viewer events
 
+        /// <summary>
+        /// A drawn figure is reported created; a new ruler also changes the other figures' values,
+        /// which are taken before the viewer's new object counts.
+        /// </summary>
         private void Viewer_ObjectCreated(object sender, IEObjectEventArgs e)
         {
-            AddObject(e.Object, null, null);
-            Raise(FigureCreated, e.Object);
+            Annotations.RemoveObject(e.Object);
+            ChangeCalibration(() =>
+            {
+                AddObject(e.Object, null, null);
+                Raise(FigureCreated, e.Object);
+            });
             FiguresChanged();
         }
 

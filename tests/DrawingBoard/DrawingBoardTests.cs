@@ -44,13 +44,13 @@ namespace ZenvoDex.Tests.DrawingBoard
         }
 
         // The user's mouse on the viewer (zoom 100 %: viewer points are image pixels).
-        private static void Mouse(IDrawingBoard board, string what, int x, int y, int clicks = 1)
+        internal static void Mouse(IDrawingBoard board, string what, int x, int y, int clicks = 1)
         {
             typeof(Control).GetMethod("OnMouse" + what, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(board.DrawingBoardComponent, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, x, y, 0) });
         }
 
-        private static void Clicks(IDrawingBoard board, params int[] xy)
+        internal static void Clicks(IDrawingBoard board, params int[] xy)
         {
             for (int i = 0; i < xy.Length; i += 2)
             {

@@ -11,9 +11,12 @@ using Calsaria.Quantify.WinUI.Application;
 using Calsaria.Quantify.WinUI.Presentations.Forms;
 using Calsaria.QuantifyImage;
 using DevExpress.Xpo;
+using DevExpress.XtraGrid.Views.Grid;
 using Quantify.Framework.Domain;
 using Windows.Services.Store;
 using Xunit;
+using ZenvoDex.Tests.DrawingBoard;
+using ZenvoDex.Tests.Wizard;
 
 namespace ZenvoDex.Tests.Main
 {
@@ -23,9 +26,10 @@ namespace ZenvoDex.Tests.Main
     /// </summary>
     public class ProgramRun : MarshalByRefObject
     {
-        public static object Start(Func<object> step)
+        /// <summary>A start in the home folder given, so that two starts in one folder are a restart.</summary>
+        public static object Start(Func<object> step, string home = null)
         {
-            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            home = home ?? Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("HOME", home);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local", "share"));
@@ -166,6 +170,159 @@ namespace ZenvoDex.Tests.Main
             });
 
             Assert.Equal("Deutsch", language);
+        }
+
+        private static QFigure Line(string name, MeasurementType type, int x1, int y1, int x2, int y2)
+        {
+            return new QFigure(null) { Name = name, FigureType = type, Points = { new Point(x1, y1), new Point(x2, y2) } };
+        }
+
+        /// <summary>The main window showing a new 200 x 100 image with a 100 px ruler of 50 mm and a line from (20, 40).</summary>
+        private static ZenvoDexWindow WindowWithRulerAndLine(int lineEnd)
+        {
+            ZenvoDexWindow window = ProgramRun.OpenWindow();
+            window.OpenImageFile(ProgramRun.NewImage());
+            window.UnitBarEditItem.EditValue = (int)Unit.Millimeters;
+            window.CalibrationLenghtValuebarEditItem.EditValue = 50.0;
+            window.DrawingBoard.AddFigure(Line("Ruler", MeasurementType.Ruler, 10, 20, 110, 20));
+            window.DrawingBoard.AddFigure(Line("Figure1", MeasurementType.ContinuousLine, 20, 40, lineEnd, 40));
+            return window;
+        }
+
+        /// <summary>The shown image's measurements (name, points, length) in the grid, the database and on the board.</summary>
+        private static string Figures(ZenvoDexWindow window)
+        {
+            Func<string, System.Collections.Generic.IEnumerable<Point>, double, string> text = (name, points, length) => name + " " + string.Join(" ", points.Select(p => p.X + "," + p.Y)) + " " + length.ToString("F2");
+            var rows = ((IList)((GridView)ProgramRun.Field(window.ProjectExplorer, "MeasurementsGridView")).GridControl.DataSource).Cast<QMeasurement>().OrderBy(m => m.Name).ToList();
+            int image = window.ProjectExplorer.ActiveImage.Oid;
+            return string.Join("; ", rows.Select(m => text(m.Name, m.FigurePoints, m.Length))) + " | "
+                + string.Join("; ", new XPCollection<QMeasurement>(new UnitOfWork()).Where(m => m.Image != null && m.Image.Oid == image).OrderBy(m => m.Name).Select(m => text(m.Name, m.FigurePoints, m.Length))) + " | "
+                + string.Join("; ", rows.Select(m => window.DrawingBoard.GetFigure(m.Name, m.Unit)).Select(f => text(f.Name, f.Points, f.Length)));
+        }
+
+        private static void Show(ZenvoDexWindow window, QImage image)
+        {
+            var images = (GridView)ProgramRun.Field(window.ProjectExplorer, "UxImagesGrid");
+            images.FocusedRowHandle = Enumerable.Range(0, images.RowCount).First(i => images.GetRow(i) == image);
+        }
+
+        [Fact]
+        public void RotateRightAndCrop_TheGridTheDatabaseAndTheBoardAfterARestartHoldTheMovedFigures()
+        {
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string[] result = (string[])ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = WindowWithRulerAndLine(80);
+                WizardTests.Click(window.RightRotateImageBarButtonItem);
+                string rotated = Figures(window);
+                WizardTests.Click(window.EffektiveBarButtonItem);
+                WizardTests.Click(window.CropImageButtonItem);
+                DrawingBoardTests.Mouse(window.DrawingBoard, "Down", 10, 10);
+                DrawingBoardTests.Mouse(window.DrawingBoard, "Move", 90, 150);
+                DrawingBoardTests.Mouse(window.DrawingBoard, "Up", 90, 150);
+                WizardTests.Click(window.CropImageButtonItem);
+                string cropped = Figures(window);
+                window.Close();
+                return new[] { rotated, cropped };
+            }, home);
+            string restarted = (string)ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = ProgramRun.OpenWindow();
+                string figures = Figures(window);
+                window.Close();
+                return figures;
+            }, home);
+
+            // A 200 x 100 image turned right: (x, y) goes to (99 - y, x); the crop starts at (10, 10).
+            Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 59,20 59,80 30.00; Ruler 79,10 79,110 50.00", 3)), result[0]);
+            Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 49,10 49,70 30.00; Ruler 69,0 69,100 50.00", 3)), result[1]);
+            Assert.Equal(result[1], restarted);
+        }
+
+        [Fact]
+        public void ADrawnRulerADrawnAgainAndAFixedCalibrationRuler_UpdateTheOtherMeasurementsInTheGridAndTheDatabase()
+        {
+            string[] result = (string[])ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = ProgramRun.OpenWindow();
+                window.OpenImageFile(ProgramRun.NewImage());
+                QImage first = window.ProjectExplorer.ActiveImage;
+                window.UnitBarEditItem.EditValue = (int)Unit.Centimeters;
+                window.CalibrationLenghtValuebarEditItem.EditValue = 100.0;
+                window.DrawingBoard.AddFigure(Line("Figure1", MeasurementType.ContinuousLine, 10, 50, 100, 50));
+                WizardTests.Click(window.EffektiveBarButtonItem);
+                window.CalibrateBarButtonItem.Checked = true;
+                DrawingBoardTests.Clicks(window.DrawingBoard, 10, 20, 160, 20);
+                string drawn = Figures(window);
+                DrawingBoardTests.Clicks(window.DrawingBoard, 10, 80, 70, 80);
+                string redrawn = Figures(window);
+
+                // The first image's ruler becomes the course's fixed ruler, which the second image takes when shown.
+                window.OpenImageFile(ProgramRun.NewImage());
+                QImage second = window.ProjectExplorer.ActiveImage;
+                window.DrawingBoard.AddFigure(Line("Figure1", MeasurementType.ContinuousLine, 10, 50, 100, 50));
+                window.CalibrationLevelEditItem.EditValue = ProjectExplorerLevel.Course;
+                window.FixedCalibrationBarCheckItem.Checked = true;
+                Show(window, first);
+                Show(window, second);
+                string fixedRuler = Figures(window);
+                window.Close();
+                return new[] { drawn, redrawn, fixedRuler };
+            });
+
+            Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 10,50 100,50 60.00; Ruler 10,20 160,20 100.00", 3)), result[0]);
+            Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 10,50 100,50 150.00; Ruler 10,80 70,80 100.00", 3)), result[1]);
+            Assert.Equal(result[1], result[2]);
+        }
+
+        [Fact]
+        public void ARestart_ShowsTheImageWithTheCalibrationItWasSavedWith()
+        {
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string saved = (string)ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = WindowWithRulerAndLine(80);
+                QImage first = window.ProjectExplorer.ActiveImage;
+                window.OpenImageFile(ProgramRun.NewImage());
+                window.CalibrationLenghtValuebarEditItem.EditValue = 20.0;
+                Show(window, first);
+                window.Close();
+                return first.Oid.ToString();
+            }, home);
+            string[] restarted = (string[])ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = ProgramRun.OpenWindow();
+                string[] shown = { window.ProjectExplorer.ActiveImage.Oid.ToString(), Figures(window), window.CalibrationLenghtValuebarEditItem.EditValue + " " + window.UnitBarEditItem.EditValue };
+                window.Close();
+                return shown;
+            }, home);
+
+            Assert.Equal(saved, restarted[0]);
+            Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 20,40 80,40 30.00; Ruler 10,20 110,20 50.00", 3)), restarted[1]);
+            Assert.Equal("50 " + (int)Unit.Millimeters, restarted[2]);
+        }
+
+        [Fact]
+        public void AUnitChangedInTheMeasurementsGrid_ConvertsTheStoredValue()
+        {
+            string[] result = (string[])ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = WindowWithRulerAndLine(100);
+                var grid = (GridView)ProgramRun.Field(window.ProjectExplorer, "MeasurementsGridView");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => ((QMeasurement)grid.GetRow(i)).Name == "Figure1");
+                grid.FocusedColumn = grid.Columns["Unit"];
+                grid.ShowEditor();
+                grid.ActiveEditor.EditValue = "Centimeters";
+                QMeasurement stored = new XPCollection<QMeasurement>(new UnitOfWork()).Single(m => m.Name == "Figure1");
+                string row = grid.GetDisplayText(grid.Columns["Length"], grid.GetRowCellValue(grid.FocusedRowHandle, grid.Columns["Length"]));
+                string board = window.DrawingBoard.GetFigure("Figure1", window.DrawingBoard.CalibrationUnit).Length.ToString("F2") + " " + (int)window.DrawingBoard.CalibrationUnit;
+                window.Close();
+                return new[] { row, stored.Length.ToString("F2") + " " + (int)stored.Unit, board };
+            });
+
+            Assert.Equal("4.00", result[0]);
+            Assert.Equal("4.00 " + (int)Unit.Centimeters, result[1]);
+            Assert.Equal("40.00 " + (int)Unit.Millimeters, result[2]);
         }
     }
 }

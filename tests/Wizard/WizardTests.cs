@@ -36,7 +36,7 @@ namespace ZenvoDex.Tests.Wizard
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
-        private static void Click(object item)
+        internal static void Click(object item)
         {
             item.GetType().GetMethod("PerformClick", Members).Invoke(item, null);
         }

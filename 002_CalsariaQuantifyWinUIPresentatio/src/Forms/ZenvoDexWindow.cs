@@ -110,6 +110,8 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             DrawingBoard.MouseUp += DrawingBoard_MouseUp;
             DrawingBoard.StatrLoadImageAndFiguresFromFile += DrawingBoard_StartLoadImageAndFiguresFromFile;
             DrawingBoard.EndLoadImageAndFiguresFromFile += DrawingBoard_EndLoadImageAndFiguresFromFile;
+            // The settings go to the board before the explorer shows an image with its own calibration.
+            ApplySettingsToBoard();
 
             m_ProjectExplorer = InterfaceFactory.GetProjectExplorer();
             ProjectExplorer.Explorer.Dock = DockStyle.Fill;
@@ -128,7 +130,8 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             DefaultCalibrationValueBarEditItem.EditValueChanged += DefaultCalibrationValueBarEditItem_EditValueChanged;
             ViewDecimalsBarEditItem.EditValueChanged += ViewDecimalsBarEditItem_EditValueChanged;
             FillBarItems();
-            ApplySettingsToBoard();
+            // The bar shows the shown image's calibration rather than the last one typed.
+            ShowCalibrationOf(m_BoardImage);
             QUser user = Session.DefaultSession.FindObject<QUser>(new BinaryOperator("LicenseCode", "", BinaryOperatorType.NotEqual));
             Fullname.Caption = user != null ? (user.FirstName + " " + user.LastName).Trim() : string.Empty;
             UpdateStateBar();
@@ -345,6 +348,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                     DrawingBoard.CalibrationUnit = image.GetImageUnit();
                     DrawingBoard.CalibrationLenght = image.GetImageUnitFactor();
                     DrawingBoard.LoadImageAndFigures(image.Data, image.ImageType, figures);
+                    // The figures are loaded; a fixed calibration's ruler put on the image as the
+                    // loading ends changes their values, which the measurements take.
+                    m_LoadingImage = false;
                     ProjectExplorer.EndImageLoading();
                     DrawingBoard.FitImageToDrawingBoard();
                 }
@@ -423,8 +429,12 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             DrawingBoard.SelectFigure(e.Measurement.Name);
         }
 
+        /// <summary>
+        /// The measurement takes the figure's values in the unit chosen in the grid.
+        /// </summary>
         private void ProjectExplorer_MeasurementUnitChanged(object sender, QMeasurementEventArgs e)
         {
+            ProjectExplorer.SaveFigureChanges(DrawingBoard.GetFigure(e.Measurement.Name, e.Measurement.Unit));
             DrawingBoard.Update();
         }
 
