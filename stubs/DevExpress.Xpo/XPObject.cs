@@ -205,9 +205,14 @@ namespace DevExpress.Xpo
             }
         }
 
+        /// <summary>Ends an edit begun by BeginEdit and saves the object (in a UnitOfWork, at CommitChanges).</summary>
         public void EndEdit()
         {
-            m_EditCopy = null;
+            if (m_EditCopy != null)
+            {
+                m_EditCopy = null;
+                Save();
+            }
         }
 
         /// <summary>Puts back the field values of BeginEdit.</summary>

@@ -23,9 +23,9 @@ namespace ZenvoDex.Tests.Main
     /// </summary>
     public class ProgramRun : MarshalByRefObject
     {
-        public static object Start(Func<object> step)
+        public static object Start(Func<object> step, string home = null)
         {
-            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            home = home ?? Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("HOME", home);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local", "share"));

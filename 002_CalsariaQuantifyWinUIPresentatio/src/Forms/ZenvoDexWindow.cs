@@ -266,7 +266,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             ShowResultBoxesBarCheckItem.Checked = DatabaseSettings.GetShowResultBoxes();
             ManualCalibrationBarCheckItem.Checked = DatabaseSettings.GetManualCalibration();
             AutoCalibrationBarCheckItem.Checked = DatabaseSettings.GetAutoCalibration();
-            FixedCalibrationBarCheckItem.Checked = ProjectExplorer.FixedCalibration;
+            FixedCalibrationBarCheckItem.Checked = DatabaseSettings.GetFixedCalibration();
             CalibrationLevelEditItem.EditValue = ProjectExplorer.CalibrationLevel;
             m_FillingBarItems = false;
         }

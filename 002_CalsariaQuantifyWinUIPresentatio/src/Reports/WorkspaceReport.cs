@@ -507,7 +507,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Reports
             this.SequenceGraphChart.SeriesTemplate.DataFilters.ClearAndAddRange(new DevExpress.XtraCharts.DataFilter[] {
             new DevExpress.XtraCharts.DataFilter("void", "System.String", DevExpress.XtraCharts.DataFilterCondition.Equal, null)});
             pointSeriesLabel1.LineVisible = true;
-            pointOptions1.ValueNumericOptions.Format = DevExpress.XtraCharts.NumericFormat.Percent;
+            pointOptions1.ValueNumericOptions.Format = DevExpress.XtraCharts.NumericFormat.FixedPoint;
             pointOptions1.ValueNumericOptions.Precision = 4;
             pointSeriesLabel1.PointOptions = pointOptions1;
             this.SequenceGraphChart.SeriesTemplate.Label = pointSeriesLabel1;

@@ -81,8 +81,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
         public void SetError(Control control, string errorText) { SetError(control, errorText, ErrorType.Default); }
 
+        /// <summary>As DevExpress, the icon shows inside the editor, so it takes no room beside it.</summary>
         public void SetError(Control control, string errorText, ErrorType errorType)
         {
+            m_provider.SetIconPadding(control, -m_provider.Icon.Width - 2);
             m_provider.SetError(control, errorText ?? "");
             if (!string.IsNullOrEmpty(errorText))
                 HasErrors = true;

@@ -981,7 +981,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     m_syncing = false;
                 }
             }
-            int focused = m_focusedRowHandle;
+            // The focused row stays focused where the sort puts it.
+            int focused = focusedRow != null && m_list.IndexOf(focusedRow) >= 0 ? GetRowHandle(m_list.IndexOf(focusedRow)) : m_focusedRowHandle;
             if (!IsValidRowHandle(focused))
                 focused = m_order.Count > 0 ? 0 : GridControl.InvalidRowHandle;
             SetFocusedRow(focused, true, GetRow(focused) != focusedRow);
@@ -1210,6 +1211,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             if (grid != null && columnIndex >= 0 && m_editorRow < grid.RowCount)
                 grid.Rows[m_editorRow].Cells[columnIndex].ErrorText = "";
+            (GetRow(m_editorRow) as IEditableObject)?.BeginEdit();
             SetRowCellValue(m_editorRow, m_editorColumn, args.Value);
             editor.IsModified = false;
             return true;
@@ -1227,6 +1229,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (post && !PostEditor())
                     return;
                 m_editor = null;
+                (GetRow(m_editorRow) as IEditableObject)?.EndEdit();
                 Control parent = editor.Parent;
                 parent?.Controls.Remove(editor);
                 if (parent != null && parent.IsHandleCreated)

@@ -84,7 +84,7 @@ namespace DevExpress.XtraLayout
         public Size TextSize { get; set; }
         public int TextToControlDistance { get; set; } = 5;
         public bool AllowHotTrack { get; set; }
-        public Utils.Padding Padding { get; set; } = new Utils.Padding(5);
+        public Utils.Padding Padding { get; set; } = new Utils.Padding(2);
         public Utils.Padding Spacing { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public LayoutGroup Parent { get; internal set; }
