@@ -79,11 +79,11 @@ namespace ZenvoDex.Tests.Main
                 window.Close();
                 return null;
             }, home);
-            // Each later start shows whether the item is ticked, then loads an image.
+            // Each later start shows whether the item is ticked and the explorer applies it, then loads an image.
             Func<object> start = () =>
             {
                 ZenvoDexWindow window = ProgramRun.OpenWindow();
-                bool ticked = window.FixedCalibrationBarCheckItem.Checked;
+                bool ticked = window.FixedCalibrationBarCheckItem.Checked && window.ProjectExplorer.FixedCalibration;
                 window.OpenImageFile(ProgramRun.NewImage());
                 window.Close();
                 return ticked;

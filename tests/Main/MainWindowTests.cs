@@ -175,8 +175,7 @@ namespace ZenvoDex.Tests.Main
             string result = (string)ProgramRun.Start(() =>
             {
                 ZenvoDexWindow window = ProgramRun.OpenWindow();
-                Action directVideo = () => typeof(DevExpress.XtraBars.BarItem).GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window.barButtonItem11, null);
-                directVideo();
+                WizardTests.Click(window.barButtonItem11);
                 window.recDirectVideoButton.PerformClick();
                 ProgramRun.Pump(1000);
                 window.stopDirectVideoButton.PerformClick();
@@ -192,8 +191,8 @@ namespace ZenvoDex.Tests.Main
                 ProgramRun.Pump(1500);
                 positions.Add(window.hScrollBar1.Value);
                 positions.Add(Convert.ToInt32(window.hScrollBar2.EditValue));
-                directVideo();
-                directVideo();
+                WizardTests.Click(window.barButtonItem11);
+                WizardTests.Click(window.barButtonItem11);
                 positions.Add(window.DrawingBoard.GetVideoPosition());
                 bool open = window.Visible;
                 window.Close();
@@ -230,7 +229,7 @@ namespace ZenvoDex.Tests.Main
                 timer.Start();
                 foreach (object item in new object[] { window.PrintImageBarButtonItem, window.PrintResultsBarButtonItem, window.PrintGraphButton })
                 {
-                    item.GetType().GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, null);
+                    WizardTests.Click(item);
                 }
                 timer.Stop();
                 window.Close();

@@ -554,9 +554,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
 
     public void EndImageLoading()
     {
-      // The stored flag is written straight to the workspace without Save. The value on disk is
-      // the false written by StartImageLoading until something saves the workspace again.
+      // The flag is put back and saved over the false written by StartImageLoading.
       ActiveWorkspace.FixedCalibrationEnabled = m_temporaryFixedCalibrationValue;
+      ActiveWorkspace.Save();
       if (FixedCalibration)
       {
         ApplyingFixedCalibrationEventArgs e = new ApplyingFixedCalibrationEventArgs();
