@@ -977,7 +977,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
             // The focused row stays focused where the sort puts it.
-            int focused = focusedRow != null && m_list.IndexOf(focusedRow) >= 0 ? GetRowHandle(m_list.IndexOf(focusedRow)) : m_focusedRowHandle;
+            int index = focusedRow != null ? m_list.IndexOf(focusedRow) : -1;
+            int focused = index >= 0 ? GetRowHandle(index) : m_focusedRowHandle;
             if (!IsValidRowHandle(focused))
                 focused = m_order.Count > 0 ? 0 : GridControl.InvalidRowHandle;
             SetFocusedRow(focused, true, GetRow(focused) != focusedRow);
