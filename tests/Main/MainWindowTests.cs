@@ -147,7 +147,7 @@ namespace ZenvoDex.Tests.Main
 
                 window.UnitBarEditItem.EditValue = (int)Unit.Millimeters;
                 window.CalibrationLenghtValuebarEditItem.EditValue = 50.0;
-                window.DrawingBoard.AddFigure(new QFigure(null) { Name = "Ruler", FigureType = MeasurementType.Ruler, Points = { new Point(10, 20), new Point(110, 20) } });
+                window.DrawingBoard.AddFigure(Line("Ruler", MeasurementType.Ruler, 10, 20, 110, 20));
                 window.DrawingBoard.AddFigure(new QFigure(null) { Name = "Figure1", FigureType = MeasurementType.ContinuousLine, Points = { new Point(10, 50), new Point(60, 50), new Point(60, 100) } });
                 var measurementsGrid = (DevExpress.XtraGrid.Views.Grid.GridView)ProgramRun.Field(explorer, "MeasurementsGridView");
                 int rows = ((IList)measurementsGrid.GridControl.DataSource).Count;
@@ -212,8 +212,8 @@ namespace ZenvoDex.Tests.Main
                 {
                     window.OpenImageFile(ProgramRun.NewImage());
                     window.CalibrationLenghtValuebarEditItem.EditValue = 50.0;
-                    window.DrawingBoard.AddFigure(new QFigure(null) { Name = "Ruler", FigureType = MeasurementType.Ruler, Points = { new Point(10, 20), new Point(110, 20) } });
-                    window.DrawingBoard.AddFigure(new QFigure(null) { Name = "Figure1", FigureType = MeasurementType.ContinuousLine, Points = { new Point(10, 50), new Point(end, 50) } });
+                    window.DrawingBoard.AddFigure(Line("Ruler", MeasurementType.Ruler, 10, 20, 110, 20));
+                    window.DrawingBoard.AddFigure(Line("Figure1", MeasurementType.ContinuousLine, 10, 50, end, 50));
                 }
                 var shown = new System.Collections.Generic.List<string>();
                 Timer timer = new Timer { Interval = 300 };
