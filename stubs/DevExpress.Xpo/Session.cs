@@ -96,13 +96,10 @@ namespace DevExpress.Xpo
             InTransaction(() => list.ForEach(o => o.Delete()));
         }
 
-        /// <summary>The new and the changed objects not yet saved.</summary>
+        /// <summary>The objects that the current transaction saves when it is committed: a Session writes at once, so none.</summary>
         public virtual ICollection GetObjectsToSave()
         {
-            lock (m_New)
-            {
-                return m_New.Concat(m_Changed).Distinct().ToList();
-            }
+            return new List<XPObject>();
         }
 
         /// <summary>Rows are deleted at once, so nothing is left to purge.</summary>
@@ -411,9 +408,10 @@ namespace DevExpress.Xpo
             });
         }
 
+        /// <summary>The new and changed objects of this unit and those saved in it, until CommitChanges.</summary>
         public override ICollection GetObjectsToSave()
         {
-            return base.GetObjectsToSave().Cast<XPObject>().Concat(m_ToSave).Distinct().ToList();
+            return Unsaved(typeof(XPObject)).Concat(m_ToSave).Distinct().ToList();
         }
 
         internal override void SaveObject(XPObject theObject)

@@ -124,7 +124,7 @@ namespace ZenvoDex.Tests.Framework
                 first.UserDate = new DateTime(2020, 1, 1);
                 second.UserDate = new DateTime(2020, 1, 2);
                 Action<QImage, string, MeasurementType, double> add = (image, name, type, value) =>
-                    image.Measurements.Add(new QMeasurement(Session.DefaultSession) { Name = name, MeasurementType = type, Area = value, Length = value + 100 });
+                    new QMeasurement(Session.DefaultSession) { Image = image, Name = name, MeasurementType = type, Area = value, Length = value + 100 }.Save();
                 add(second, "A", MeasurementType.ContinuousLine, 2);
                 add(first, "A", MeasurementType.ContinuousLine, 1);
                 add(first, "C", MeasurementType.ContinuousArea, 5);

@@ -1,10 +1,19 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using Calsaria.Quantify.Framework;
 using Calsaria.Quantify.WinUI.Presentations.Forms;
+using Calsaria.Quantify.WinUI.Presentations.Forms.Controls;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
 using Quantify.Framework.Domain;
 using Xunit;
+using ZenvoDex.Tests.DrawingBoard;
+using ZenvoDex.Tests.Wizard;
 
 namespace ZenvoDex.Tests.Main
 {
@@ -67,30 +76,82 @@ namespace ZenvoDex.Tests.Main
             Assert.Equal(new[] { "True", "True", new Size(100, 200).ToString() }, result);
         }
 
+        /// <summary>Whether the fixed calibration item is ticked and applied, and the calibration and rulers of the shown image in the database.</summary>
+        private static string Calibration(ZenvoDexWindow window)
+        {
+            QImage image = new XPCollection<QImage>(new UnitOfWork()).Single(i => i.Oid == window.ProjectExplorer.ActiveImage.Oid);
+            return (window.FixedCalibrationBarCheckItem.Checked && window.ProjectExplorer.FixedCalibration) + " " + image.UnitFactor + " " + image.UnitValue + " "
+                + string.Join(";", image.Measurements.Where(m => m.MeasurementType == MeasurementType.Ruler).Select(m => string.Join(" ", m.FigurePoints)));
+        }
+
         [Fact]
-        public void FixedCalibrationTicked_StaysTickedOverThreeStarts()
+        public void FixedCalibrationTickedWithADrawnRuler_IsAppliedToTheImageAddedLastAtEachOfThreeStarts()
+        {
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string first = (string)ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = ProgramRun.OpenWindow();
+                window.OpenImageFile(ProgramRun.NewImage());
+                window.CalibrationLenghtValuebarEditItem.EditValue = 50.0;
+                WizardTests.Click(window.EffektiveBarButtonItem);
+                window.CalibrateBarButtonItem.Checked = true;
+                DrawingBoardTests.Clicks(window.DrawingBoard, 10, 20, 110, 20);
+                window.FixedCalibrationBarCheckItem.Checked = true;
+                window.OpenImageFile(ProgramRun.NewImage());
+                string added = Calibration(window);
+                window.Close();
+                return added;
+            }, home);
+            Func<object> start = () =>
+            {
+                ZenvoDexWindow window = ProgramRun.OpenWindow();
+                window.OpenImageFile(ProgramRun.NewImage());
+                string added = Calibration(window);
+                window.Close();
+                return added;
+            };
+
+            Assert.Equal("True 50 " + Unit.Centimeters + " {X=10,Y=20} {X=110,Y=20}", first);
+            Assert.Equal(first, ProgramRun.Start(start, home));
+            Assert.Equal(first, ProgramRun.Start(start, home));
+        }
+
+        [Fact]
+        public void CancelledAddsOfAWorkspaceAnObjectAndACourse_LeaveNoRowAfterACourseSwitchAndARestart()
         {
             string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             ProgramRun.Start(() =>
             {
                 ZenvoDexWindow window = ProgramRun.OpenWindow();
-                window.OpenImageFile(ProgramRun.NewImage());
-                window.FixedCalibrationBarCheckItem.Checked = true;
+                var tabs = (TabbedControlGroup)ProgramRun.Field(window.ProjectExplorer, "tabbedControlGroup2");
+                string[] explorers = { "workspaceControl1", "projectControl1", "projectItemControl1" };
+                object explorer = null;
+                for (int level = 0; level < explorers.Length; level++)
+                {
+                    tabs.SelectedTabPageIndex = level;
+                    explorer = ProgramRun.Field(window.ProjectExplorer, explorers[level]);
+                    ((SimpleButton)ProgramRun.Field(explorer, "AddButton")).PerformClick();
+                    ((SimpleButton)ProgramRun.Field(explorer, "CancelAddButton")).PerformClick();
+                }
+                // A second course, added and shown, switches the course.
+                ((SimpleButton)ProgramRun.Field(explorer, "AddButton")).PerformClick();
+                ((TextEdit)ProgramRun.Field(explorer, "AddNameTextEdit")).Text = "Second";
+                ((SimpleButton)ProgramRun.Field(explorer, "SaveAddButton")).PerformClick();
                 window.Close();
                 return null;
             }, home);
-            // Each later start shows whether the item is ticked and the explorer applies it, then loads an image.
-            Func<object> start = () =>
+            string[] stored = (string[])ProgramRun.Start(() =>
             {
                 ZenvoDexWindow window = ProgramRun.OpenWindow();
-                bool ticked = window.FixedCalibrationBarCheckItem.Checked && window.ProjectExplorer.FixedCalibration;
-                window.OpenImageFile(ProgramRun.NewImage());
+                var workspaces = (IList)((WorkspaceControl)ProgramRun.Field(window.ProjectExplorer, "workspaceControl1")).DataSource;
+                UnitOfWork session = new UnitOfWork();
+                string[] names = { workspaces.Count + " " + string.Join(", ", new XPCollection<QWorkspace>(session).Select(w => w.Name)), string.Join(", ", new XPCollection<QProject>(session).Select(p => p.Name)),
+                    string.Join(", ", new XPCollection<QProjectItem>(session).Select(c => c.Name)) };
                 window.Close();
-                return ticked;
-            };
+                return names;
+            }, home);
 
-            Assert.True((bool)ProgramRun.Start(start, home));
-            Assert.True((bool)ProgramRun.Start(start, home));
+            Assert.Equal(new[] { "1 Workspace(1)", "Workspace(1)_Object(1)", "Workspace(1)_Object(1)_Course(1), Second" }, stored);
         }
     }
 }
