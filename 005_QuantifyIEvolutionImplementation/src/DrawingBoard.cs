@@ -939,11 +939,13 @@ namespace Quantify.IEvolutionImplementation
         }
 
         /// <summary>
-        /// Puts a kept state back and reports the figures it brings back, removes or changes.
+        /// Puts a kept state back and reports the figures it brings back, removes or changes, also
+        /// those whose values change with the calibration it puts back.
         /// </summary>
         private void Restore(Snapshot snapshot)
         {
             List<IEObject> before = Objects;
+            List<QFigure> values = before.Select(o => MakeFigure(o, m_CalibrationUnit)).ToList();
             Bitmap image = m_Viewer.Image.Bitmap;
             foreach (BalloonResultBox box in m_ResultBoxes.Values)
             {
@@ -969,14 +971,16 @@ namespace Quantify.IEvolutionImplementation
                 }
                 AddResultBox(obj, style);
             }
+            RefreshResultBoxes();
             foreach (IEObject old in before)
             {
                 IEObject now = Find(old.Name);
+                QFigure was = values[before.IndexOf(old)], figure = now == null ? null : MakeFigure(now, m_CalibrationUnit);
                 if (now == null)
                 {
                     FigureDeleted?.Invoke(this, new QFigureEventArgs(new QFigure(null) { Name = old.Name, FigureType = TypeOf(old), Points = new List<Point>(old.Points) }));
                 }
-                else if (!now.IsEquals(old))
+                else if (!now.IsEquals(old) || figure.Length != was.Length || figure.Area != was.Area || figure.Width != was.Width || figure.Height != was.Height)
                 {
                     Raise(FigureChanged, now);
                 }

@@ -194,12 +194,17 @@ namespace ZenvoDex.Tests.Main
                 WizardTests.Click(window.barButtonItem11);
                 WizardTests.Click(window.barButtonItem11);
                 positions.Add(window.DrawingBoard.GetVideoPosition());
+                window.recDirectVideoButton.PerformClick();
+                ProgramRun.Pump(500);
+                window.stopDirectVideoButton.PerformClick();
+                positions.Add(window.hScrollBar1.Value);
+                positions.Add(Convert.ToInt32(window.hScrollBar2.EditValue));
                 bool open = window.Visible;
                 window.Close();
                 return open + " " + string.Join(",", positions);
             });
 
-            Assert.Equal("True 10,20,10,500,1000,10,-1", result);
+            Assert.Equal("True 10,20,10,500,1000,10,-1,0,0", result);
         }
 
         [Fact]
@@ -402,7 +407,7 @@ namespace ZenvoDex.Tests.Main
         }
 
         [Fact]
-        public void AUnitChangedInTheMeasurementsGrid_ConvertsTheStoredValue()
+        public void AUnitChangedInTheMeasurementsGrid_ConvertsTheStoredValueAndStaysAtANewCalibrationLength()
         {
             string[] result = (string[])ProgramRun.Start(() =>
             {
@@ -413,15 +418,58 @@ namespace ZenvoDex.Tests.Main
                 grid.ShowEditor();
                 grid.ActiveEditor.EditValue = "Centimeters";
                 QMeasurement stored = new XPCollection<QMeasurement>(new UnitOfWork()).Single(m => m.Name == "Figure1");
-                string row = grid.GetDisplayText(grid.Columns["Length"], grid.GetRowCellValue(grid.FocusedRowHandle, grid.Columns["Length"]));
+                Func<string> row = () => grid.GetDisplayText(grid.Columns["Length"], grid.GetRowCellValue(grid.FocusedRowHandle, grid.Columns["Length"]));
+                string converted = row();
                 string board = window.DrawingBoard.GetFigure("Figure1", window.DrawingBoard.CalibrationUnit).Length.ToString("F2") + " " + (int)window.DrawingBoard.CalibrationUnit;
+                window.CalibrationLenghtValuebarEditItem.EditValue = 100.0;
+                string recalibrated = row() + " " + new XPCollection<QMeasurement>(new UnitOfWork()).Single(m => m.Name == "Figure1").Length.ToString("F2");
                 window.Close();
-                return new[] { row, stored.Length.ToString("F2") + " " + (int)stored.Unit, board };
+                return new[] { converted, stored.Length.ToString("F2") + " " + (int)stored.Unit, board, recalibrated };
             });
 
             Assert.Equal("4.00", result[0]);
             Assert.Equal("4.00 " + (int)Unit.Centimeters, result[1]);
             Assert.Equal("40.00 " + (int)Unit.Millimeters, result[2]);
+            Assert.Equal("8.00 8.00", result[3]);
+        }
+
+        /// <summary>The measurements (grid, database, board), the result boxes and the toolbar's calibration length.</summary>
+        private static string Calibrated(ZenvoDexWindow window)
+        {
+            var boxes = window.DrawingBoard.DrawingBoardComponent.Controls.OfType<Quantify.IEvolutionImplementation.Controls.BalloonResultBoxControl>();
+            return Figures(window) + " | " + string.Join("; ", boxes.Select(b => b.Text).OrderBy(t => t)) + " | " + window.CalibrationLenghtValuebarEditItem.EditValue;
+        }
+
+        [Fact]
+        public void UndoAndRedoOfARedrawnRulerAndATypedLength_TheBoardItsBoxesTheGridTheDatabaseAndTheToolbarAgreeAlsoAfterARestart()
+        {
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string[] result = (string[])ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = WindowWithRulerAndLine(80);
+                WizardTests.Click(window.EffektiveBarButtonItem);
+                window.CalibrateBarButtonItem.Checked = true;
+                DrawingBoardTests.Clicks(window.DrawingBoard, 10, 80, 60, 80);
+                window.CalibrationLenghtValuebarEditItem.EditValue = 20.0;
+                WizardTests.Click(window.UndoBarButtonItem);
+                string undone = Calibrated(window);
+                WizardTests.Click(window.RedoBarButtonItem);
+                string redone = Calibrated(window);
+                window.Close();
+                return new[] { undone, redone };
+            }, home);
+            string restarted = (string)ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = ProgramRun.OpenWindow();
+                string calibrated = Calibrated(window);
+                window.Close();
+                return calibrated;
+            }, home);
+
+            // The ruler of 100 px, then of 50 px, stands for 50 mm: the 60 px line is 30 mm, then 60 mm.
+            Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 20,40 80,40 30.00; Ruler 10,20 110,20 50.00", 3)) + " | Length: 30.00 mm; Length: 50.00 mm | 50", result[0]);
+            Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 20,40 80,40 60.00; Ruler 10,80 60,80 50.00", 3)) + " | Length: 50.00 mm; Length: 60.00 mm | 50", result[1]);
+            Assert.Equal(result[1], restarted);
         }
     }
 }

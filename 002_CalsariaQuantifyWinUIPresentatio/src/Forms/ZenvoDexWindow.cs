@@ -488,19 +488,36 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             ProjectExplorer.AddMeasurement(e.Figure);
             if (e.Figure.FigureType == MeasurementType.Ruler)
             {
-                ProjectExplorer.SetImageUnit(DrawingBoard.CalibrationUnit);
-                ProjectExplorer.SetImageCalibrationLength(DrawingBoard.CalibrationLenght);
+                StoreBoardCalibration();
             }
             RefreshChart();
         }
 
+        /// <summary>
+        /// The image and the toolbar take the board's calibration (a ruler drawn, an Undo, a Redo);
+        /// the measurements keep their units while the image's unit stays.
+        /// </summary>
+        private void StoreBoardCalibration()
+        {
+            double length = DrawingBoard.CalibrationLenght;
+            if (m_BoardImage != null && DrawingBoard.CalibrationUnit != m_BoardImage.GetImageUnit())
+            {
+                ProjectExplorer.SetImageUnit(DrawingBoard.CalibrationUnit);
+            }
+            ProjectExplorer.SetImageCalibrationLength(length);
+        }
+
+        /// <summary>
+        /// The measurement takes the figure's values in its own unit, the one chosen for it in the grid.
+        /// </summary>
         private void DrawingBoard_FigureChanged(object sender, QFigureEventArgs e)
         {
             if (m_LoadingImage || m_BoardImage == null || e.Figure == null)
             {
                 return;
             }
-            ProjectExplorer.SaveFigureChanges(e.Figure);
+            QMeasurement measurement = m_BoardImage.Measurements.FirstOrDefault(m => m.Name == e.Figure.Name);
+            ProjectExplorer.SaveFigureChanges(measurement == null ? e.Figure : DrawingBoard.GetFigure(e.Figure.Name, measurement.Unit));
             RefreshChart();
         }
 
@@ -864,11 +881,13 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         private void UndoBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DrawingBoard.Undo();
+            StoreBoardCalibration();
         }
 
         private void RedoBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DrawingBoard.Redo();
+            StoreBoardCalibration();
         }
 
         private void lineColorBarEditItem_EditValueChanged(object sender, EventArgs e)
@@ -1317,6 +1336,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             {
                 m_IsRecordStarted = false;
                 DrawingBoard.StopVideoRecord();
+                timer1_Tick(this, EventArgs.Empty);
             }
             else
             {
