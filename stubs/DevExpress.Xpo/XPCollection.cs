@@ -96,7 +96,7 @@ namespace DevExpress.Xpo
             int index = m_Items.IndexOf(newObject);
             if (index < 0)
             {
-                m_Items.Add(newObject);
+                Keep(newObject);
                 index = m_Items.Count - 1;
                 RaiseListChanged(ListChangedType.ItemAdded, index);
             }
@@ -144,7 +144,7 @@ namespace DevExpress.Xpo
         {
             if (m_Loaded && !m_Items.Contains((T)(object)item))
             {
-                m_Items.Add((T)(object)item);
+                Keep((T)(object)item);
                 RaiseListChanged(ListChangedType.ItemAdded, m_Items.Count - 1);
             }
         }
@@ -186,12 +186,30 @@ namespace DevExpress.Xpo
             {
                 if (!item.IsDeleted && !m_Items.Contains((T)(object)item))
                 {
-                    m_Items.Add((T)(object)item);
+                    Keep((T)(object)item);
                 }
             }
             if (m_Filter != null)
             {
                 m_Items.RemoveAll(o => !m_Filter.Fit(o));
+            }
+        }
+
+        /// <summary>Takes the object in; a change of one of its properties is reported as ItemChanged, so a grid shows it.</summary>
+        private void Keep(T item)
+        {
+            m_Items.Add(item);
+            INotifyPropertyChanged notifying = (INotifyPropertyChanged)item;
+            notifying.PropertyChanged -= Item_PropertyChanged;
+            notifying.PropertyChanged += Item_PropertyChanged;
+        }
+
+        private void Item_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            int index = m_Items.IndexOf((T)sender);
+            if (index >= 0)
+            {
+                RaiseListChanged(ListChangedType.ItemChanged, index);
             }
         }
 
