@@ -945,7 +945,7 @@ namespace Quantify.IEvolutionImplementation
         private void Restore(Snapshot snapshot)
         {
             List<IEObject> before = Objects;
-            List<QFigure> values = before.Select(o => MakeFigure(o, m_CalibrationUnit)).ToList();
+            Dictionary<IEObject, QFigure> values = before.ToDictionary(o => o, o => MakeFigure(o, m_CalibrationUnit));
             Bitmap image = m_Viewer.Image.Bitmap;
             foreach (BalloonResultBox box in m_ResultBoxes.Values)
             {
@@ -975,7 +975,7 @@ namespace Quantify.IEvolutionImplementation
             foreach (IEObject old in before)
             {
                 IEObject now = Find(old.Name);
-                QFigure was = values[before.IndexOf(old)], figure = now == null ? null : MakeFigure(now, m_CalibrationUnit);
+                QFigure was = values[old], figure = now == null ? null : MakeFigure(now, m_CalibrationUnit);
                 if (now == null)
                 {
                     FigureDeleted?.Invoke(this, new QFigureEventArgs(new QFigure(null) { Name = old.Name, FigureType = TypeOf(old), Points = new List<Point>(old.Points) }));
