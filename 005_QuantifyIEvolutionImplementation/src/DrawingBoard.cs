@@ -133,7 +133,11 @@ namespace Quantify.IEvolutionImplementation
         public double CalibrationLenght
         {
             get { return m_Calibration.CalibrationLenght; }
-            set { ChangeCalibration(() => m_Calibration.CalibrationLenght = value); }
+            set
+            {
+                ChangeCalibration(() => m_Calibration.CalibrationLenght = value);
+                SaveCalibrationUndo();
+            }
         }
 
         public Unit CalibrationUnit
@@ -146,6 +150,7 @@ namespace Quantify.IEvolutionImplementation
                     m_CalibrationUnit = value;
                     m_Calibration.CalibrationMeasureUnit = (IEMeasureUnits)(int)value;
                 });
+                SaveCalibrationUndo();
             }
         }
 
@@ -910,6 +915,18 @@ namespace Quantify.IEvolutionImplementation
         {
             m_Undo.Push(TakeSnapshot());
             m_Redo.Clear();
+        }
+
+        /// <summary>
+        /// A calibration typed for a loaded image is an undo step; the values it already has are none,
+        /// so setting them again after an Undo keeps the Redo steps.
+        /// </summary>
+        private void SaveCalibrationUndo()
+        {
+            if (m_Undo.Count > 0 && (m_Undo.Peek().Length != CalibrationLenght || m_Undo.Peek().Unit != m_CalibrationUnit))
+            {
+                SaveUndo();
+            }
         }
 
         private void ResetUndo()

@@ -54,6 +54,34 @@ namespace ZenvoDex.Tests.Main
         }
 
         [Fact]
+        public void RemoveImage_OfOneOfThreeInACourse_IsGoneAfterARestartAndTheOtherTwoStay()
+        {
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string kept = (string)ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = ProgramRun.OpenWindow();
+                string[] images = { ProgramRun.NewImage(), ProgramRun.NewImage(), ProgramRun.NewImage() };
+                foreach (string image in images)
+                    window.OpenImageFile(image);
+                GridView grid = ImagesGrid(window);
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => ((QImage)grid.GetRow(i)).ImagePath == images[1]);
+                WizardTests.Click(window.RemoveImageButton);
+                window.Close();
+                return images[0] + " " + images[2];
+            }, home);
+            string restarted = (string)ProgramRun.Start(() =>
+            {
+                ZenvoDexWindow window = ProgramRun.OpenWindow();
+                GridView grid = ImagesGrid(window);
+                string paths = string.Join(" ", Enumerable.Range(0, grid.RowCount).Select(i => ((QImage)grid.GetRow(i)).ImagePath).OrderBy(p => p));
+                window.Close();
+                return paths;
+            }, home);
+
+            Assert.Equal(string.Join(" ", kept.Split(' ').OrderBy(p => p)), restarted);
+        }
+
+        [Fact]
         public void RotateRight_OnTheImageSelectedInTheGrid_KeepsItFocusedAndShown()
         {
             string[] result = (string[])ProgramRun.Start(() =>

@@ -170,7 +170,7 @@ namespace ZenvoDex.Tests.Main
         }
 
         [Fact]
-        public void DirectVideoStrip_RecordsStepsBothWaysPlaysToTheEndAndShowsTheCameraAgain()
+        public void DirectVideoStrip_RecordsStepsBothWaysPlaysToTheEndAndAgainFromTheStartAndShowsTheCameraAgain()
         {
             string result = (string)ProgramRun.Start(() =>
             {
@@ -191,6 +191,11 @@ namespace ZenvoDex.Tests.Main
                 ProgramRun.Pump(1500);
                 positions.Add(window.hScrollBar1.Value);
                 positions.Add(Convert.ToInt32(window.hScrollBar2.EditValue));
+                window.stopDirectVideoButton.PerformClick();
+                window.playDirectVideoButton.PerformClick();
+                positions.Add(window.DrawingBoard.GetVideoPosition());
+                ProgramRun.Pump(1500);
+                positions.Add(window.hScrollBar1.Value);
                 WizardTests.Click(window.barButtonItem11);
                 WizardTests.Click(window.barButtonItem11);
                 positions.Add(window.DrawingBoard.GetVideoPosition());
@@ -204,7 +209,7 @@ namespace ZenvoDex.Tests.Main
                 return open + " " + string.Join(",", positions);
             });
 
-            Assert.Equal("True 10,20,10,500,1000,10,-1,0,0", result);
+            Assert.Equal("True 10,20,10,500,1000,10,0,1000,-1,0,0", result);
         }
 
         [Fact]
@@ -412,25 +417,31 @@ namespace ZenvoDex.Tests.Main
             string[] result = (string[])ProgramRun.Start(() =>
             {
                 ZenvoDexWindow window = WindowWithRulerAndLine(100);
+                QImage first = window.ProjectExplorer.ActiveImage;
+                window.OpenImageFile(ProgramRun.NewImage());
+                window.DrawingBoard.AddFigure(Line("Figure1", MeasurementType.ContinuousLine, 20, 40, 100, 40));
+                Show(window, first);
                 var grid = (GridView)ProgramRun.Field(window.ProjectExplorer, "MeasurementsGridView");
                 grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => ((QMeasurement)grid.GetRow(i)).Name == "Figure1");
                 grid.FocusedColumn = grid.Columns["Unit"];
                 grid.ShowEditor();
                 grid.ActiveEditor.EditValue = "Centimeters";
-                QMeasurement stored = new XPCollection<QMeasurement>(new UnitOfWork()).Single(m => m.Name == "Figure1");
+                QMeasurement stored = new XPCollection<QMeasurement>(new UnitOfWork()).Single(m => m.Name == "Figure1" && m.Image.Oid == first.Oid);
                 Func<string> row = () => grid.GetDisplayText(grid.Columns["Length"], grid.GetRowCellValue(grid.FocusedRowHandle, grid.Columns["Length"]));
                 string converted = row();
                 string board = window.DrawingBoard.GetFigure("Figure1", window.DrawingBoard.CalibrationUnit).Length.ToString("F2") + " " + (int)window.DrawingBoard.CalibrationUnit;
+                string charted = string.Join(",", ((IEnumerable)window.chartControl1.DataSource).Cast<QChartReportItem>().Select(i => i.Name + "=" + i.MeasurementValue.ToString("F2")));
                 window.CalibrationLenghtValuebarEditItem.EditValue = 100.0;
-                string recalibrated = row() + " " + new XPCollection<QMeasurement>(new UnitOfWork()).Single(m => m.Name == "Figure1").Length.ToString("F2");
+                string recalibrated = row() + " " + new XPCollection<QMeasurement>(new UnitOfWork()).Single(m => m.Name == "Figure1" && m.Image.Oid == first.Oid).Length.ToString("F2");
                 window.Close();
-                return new[] { converted, stored.Length.ToString("F2") + " " + (int)stored.Unit, board, recalibrated };
+                return new[] { converted, stored.Length.ToString("F2") + " " + (int)stored.Unit, board, recalibrated, charted };
             });
 
             Assert.Equal("4.00", result[0]);
             Assert.Equal("4.00 " + (int)Unit.Centimeters, result[1]);
             Assert.Equal("40.00 " + (int)Unit.Millimeters, result[2]);
             Assert.Equal("8.00 8.00", result[3]);
+            Assert.Contains("Figure1=4.00", result[4]);
         }
 
         /// <summary>The measurements (grid, database, board), the result boxes and the toolbar's calibration length.</summary>
@@ -458,18 +469,22 @@ namespace ZenvoDex.Tests.Main
                 window.Close();
                 return new[] { undone, redone };
             }, home);
-            string restarted = (string)ProgramRun.Start(() =>
+            string[] restarted = (string[])ProgramRun.Start(() =>
             {
                 ZenvoDexWindow window = ProgramRun.OpenWindow();
                 string calibrated = Calibrated(window);
+                window.DrawingBoard.SelectFigure("Figure1");
+                WizardTests.Click(window.DeleteBarButtonItem);
+                WizardTests.Click(window.UndoBarButtonItem);
+                string undone = Calibrated(window);
                 window.Close();
-                return calibrated;
+                return new[] { calibrated, undone };
             }, home);
 
-            // The ruler of 100 px, then of 50 px, stands for 50 mm: the 60 px line is 30 mm, then 60 mm.
-            Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 20,40 80,40 30.00; Ruler 10,20 110,20 50.00", 3)) + " | Length: 30.00 mm; Length: 50.00 mm | 50", result[0]);
-            Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 20,40 80,40 60.00; Ruler 10,80 60,80 50.00", 3)) + " | Length: 50.00 mm; Length: 60.00 mm | 50", result[1]);
-            Assert.Equal(result[1], restarted);
+            // The 50 px ruler stands for 50 mm, then for the typed 20 mm: the 60 px line is 60 mm, then 24 mm.
+            Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 20,40 80,40 60.00; Ruler 10,80 60,80 50.00", 3)) + " | Length: 50.00 mm; Length: 60.00 mm | 50", result[0]);
+            Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 20,40 80,40 24.00; Ruler 10,80 60,80 20.00", 3)) + " | Length: 20.00 mm; Length: 24.00 mm | 20", result[1]);
+            Assert.Equal(new[] { result[1], result[1] }, restarted);
         }
     }
 }

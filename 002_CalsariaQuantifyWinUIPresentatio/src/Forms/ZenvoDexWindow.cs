@@ -441,6 +441,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         {
             ProjectExplorer.SaveFigureChanges(DrawingBoard.GetFigure(e.Measurement.Name, e.Measurement.Unit));
             DrawingBoard.Update();
+            RefreshChart();
         }
 
         private void ProjectExplorer_AppliedFixedCalibration(object sender, QMeasurementEventArgs e)
@@ -1344,8 +1345,15 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             }
         }
 
+        /// <summary>
+        /// At the end of the clip, replay starts again from 0.
+        /// </summary>
         private void PlayVideo()
         {
+            if (DrawingBoard.GetVideoPosition() == -1)
+            {
+                DrawingBoard.SetVideoPosition(0);
+            }
             DrawingBoard.PlayVideo();
             timer1.Start();
         }

@@ -665,7 +665,10 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
     {
       if (ActiveImage == null)
         throw new QuantifyException("Active image isn't set.", new Exception());
+      // The removed image no longer refers to the course; that change is stored with it.
+      QImage removedImage = ActiveImage;
       UxImagesGrid.DeleteSelectedRows();
+      removedImage.Save();
       ActiveProjectItem.Save();
       // After deletion the grid's focused row, or null when none remain, becomes the active image.
       ActiveImage = UxImagesGrid.GetFocusedRow() as QImage;
