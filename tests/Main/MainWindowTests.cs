@@ -430,7 +430,7 @@ namespace ZenvoDex.Tests.Main
                 Func<string> row = () => grid.GetDisplayText(grid.Columns["Length"], grid.GetRowCellValue(grid.FocusedRowHandle, grid.Columns["Length"]));
                 string converted = row();
                 string board = window.DrawingBoard.GetFigure("Figure1", window.DrawingBoard.CalibrationUnit).Length.ToString("F2") + " " + (int)window.DrawingBoard.CalibrationUnit;
-                string charted = string.Join(",", ((IEnumerable)window.chartControl1.DataSource).Cast<QChartReportItem>().Select(i => i.Name + "=" + i.MeasurementValue.ToString("F2")));
+                string charted = Charted(window);
                 window.CalibrationLenghtValuebarEditItem.EditValue = 100.0;
                 string recalibrated = row() + " " + new XPCollection<QMeasurement>(new UnitOfWork()).Single(m => m.Name == "Figure1" && m.Image.Oid == first.Oid).Length.ToString("F2");
                 window.Close();
@@ -442,6 +442,12 @@ namespace ZenvoDex.Tests.Main
             Assert.Equal("40.00 " + (int)Unit.Millimeters, result[2]);
             Assert.Equal("8.00 8.00", result[3]);
             Assert.Contains("Figure1=4.00", result[4]);
+        }
+
+        /// <summary>The graph's values, by measurement name.</summary>
+        private static string Charted(ZenvoDexWindow window)
+        {
+            return string.Join(",", ((IEnumerable)window.chartControl1.DataSource).Cast<QChartReportItem>().Select(i => i.Name + "=" + i.MeasurementValue.ToString("F2")));
         }
 
         /// <summary>The measurements (grid, database, board), the result boxes and the toolbar's calibration length.</summary>
@@ -458,6 +464,11 @@ namespace ZenvoDex.Tests.Main
             string[] result = (string[])ProgramRun.Start(() =>
             {
                 ZenvoDexWindow window = WindowWithRulerAndLine(80);
+                // A Figure1 on a second image of the course puts Figure1 into the graph.
+                QImage first = window.ProjectExplorer.ActiveImage;
+                window.OpenImageFile(ProgramRun.NewImage());
+                window.DrawingBoard.AddFigure(Line("Figure1", MeasurementType.ContinuousLine, 20, 40, 100, 40));
+                Show(window, first);
                 WizardTests.Click(window.EffektiveBarButtonItem);
                 window.CalibrateBarButtonItem.Checked = true;
                 DrawingBoardTests.Clicks(window.DrawingBoard, 10, 80, 60, 80);
@@ -466,8 +477,13 @@ namespace ZenvoDex.Tests.Main
                 string undone = Calibrated(window);
                 WizardTests.Click(window.RedoBarButtonItem);
                 string redone = Calibrated(window);
+                window.UnitBarEditItem.EditValue = (int)Unit.Centimeters;
+                string[] picked = { Calibrated(window), Charted(window) };
+                WizardTests.Click(window.UndoBarButtonItem);
+                string[] unpicked = { Calibrated(window), Charted(window) };
+                WizardTests.Click(window.RedoBarButtonItem);
                 window.Close();
-                return new[] { undone, redone };
+                return new[] { undone, redone, picked[0], picked[1], unpicked[0], unpicked[1] };
             }, home);
             string[] restarted = (string[])ProgramRun.Start(() =>
             {
@@ -484,7 +500,12 @@ namespace ZenvoDex.Tests.Main
             // The 50 px ruler stands for 50 mm, then for the typed 20 mm: the 60 px line is 60 mm, then 24 mm.
             Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 20,40 80,40 60.00; Ruler 10,80 60,80 50.00", 3)) + " | Length: 50.00 mm; Length: 60.00 mm | 50", result[0]);
             Assert.Equal(string.Join(" | ", Enumerable.Repeat("Figure1 20,40 80,40 24.00; Ruler 10,80 60,80 20.00", 3)) + " | Length: 20.00 mm; Length: 24.00 mm | 20", result[1]);
-            Assert.Equal(new[] { result[1], result[1] }, restarted);
+            // Centimeters picked on the toolbar: the 60 px line is 24 cm, and 24 mm again after its Undo.
+            Assert.Equal(result[1].Replace(" mm", " cm"), result[2]);
+            Assert.Contains("Figure1=24.00", result[3]);
+            Assert.Equal(result[1], result[4]);
+            Assert.Contains("Figure1=24.00", result[5]);
+            Assert.Equal(new[] { result[2], result[2] }, restarted);
         }
     }
 }
