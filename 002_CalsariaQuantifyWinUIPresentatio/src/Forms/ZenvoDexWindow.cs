@@ -503,26 +503,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             double length = DrawingBoard.CalibrationLenght;
             if (m_BoardImage != null && DrawingBoard.CalibrationUnit != m_BoardImage.GetImageUnit())
             {
-                SetImageUnit(DrawingBoard.CalibrationUnit);
+                ProjectExplorer.SetImageUnit(DrawingBoard.CalibrationUnit);
             }
             ProjectExplorer.SetImageCalibrationLength(length);
-        }
-
-        /// <summary>
-        /// The image and its measurements take the unit; each measurement then takes its figure's
-        /// values in that unit.
-        /// </summary>
-        private void SetImageUnit(Unit unit)
-        {
-            ProjectExplorer.SetImageUnit(unit);
-            if (m_BoardImage != null)
-            {
-                foreach (QMeasurement measurement in m_BoardImage.Measurements.ToList())
-                {
-                    ProjectExplorer.SaveFigureChanges(DrawingBoard.GetFigure(measurement.Name, measurement.Unit));
-                }
-            }
-            RefreshChart();
         }
 
         /// <summary>
@@ -949,7 +932,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             int code = Convert.ToInt32(UnitBarEditItem.EditValue);
             DrawingBoard.CalibrationUnit = (Unit)code;
             DatabaseSettings.SetUnit(code);
-            SetImageUnit((Unit)code);
+            ProjectExplorer.SetImageUnit((Unit)code);
         }
 
         private void ManualCalibrationBarCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

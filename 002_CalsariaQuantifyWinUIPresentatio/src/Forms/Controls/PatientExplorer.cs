@@ -514,6 +514,8 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
         {
           measurement.Unit = unit;
           measurement.Save();
+          // As for a unit chosen in the grid, the measurement then takes its figure's values in that unit.
+          OnMeasurementUnitChanged(new QMeasurementEventArgs(measurement));
         }
 
         OnImageChanged(new QImageEventArgs(ActiveImage, QImageEventArgs.ImageUpdatedItem.Unit));
