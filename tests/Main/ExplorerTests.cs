@@ -127,8 +127,14 @@ namespace ZenvoDex.Tests.Main
                 window.FixedCalibrationBarCheckItem.Checked = true;
                 window.OpenImageFile(ProgramRun.NewImage());
                 string added = Calibration(window);
+                // Both images carry the fixed ruler now: going from one to the other applies nothing.
+                int applied = 0;
+                window.ProjectExplorer.AppliedFixedCalibration += (s, e) => applied++;
+                GridView grid = ImagesGrid(window);
+                grid.FocusedRowHandle = grid.GetRowHandle(0);
+                grid.FocusedRowHandle = grid.GetRowHandle(1);
                 window.Close();
-                return added;
+                return added + " applied " + applied;
             }, home);
             Func<object> start = () =>
             {
@@ -139,7 +145,8 @@ namespace ZenvoDex.Tests.Main
                 return added;
             };
 
-            Assert.Equal("True 50 " + Unit.Centimeters + " {X=10,Y=20} {X=110,Y=20}", first);
+            Assert.Equal("True 50 " + Unit.Centimeters + " {X=10,Y=20} {X=110,Y=20} applied 0", first);
+            first = first.Replace(" applied 0", "");
             Assert.Equal(first, ProgramRun.Start(start, home));
             Assert.Equal(first, ProgramRun.Start(start, home));
         }

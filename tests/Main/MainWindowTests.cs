@@ -97,6 +97,28 @@ namespace ZenvoDex.Tests.Main
             }
         }
 
+        /// <summary>Runs the action and gives the caption and text of the message box it shows, closed then.</summary>
+        public static string MessageOf(Action show)
+        {
+            string message = null;
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault();
+                if (box != null)
+                {
+                    // Mono's message box draws its text itself rather than in a label.
+                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    message = box.Text + ": " + (text != null ? text.GetValue(box) : string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
+                    timer.Stop();
+                    box.Close();
+                }
+            };
+            timer.Start();
+            show();
+            return message;
+        }
+
         public static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
@@ -110,22 +132,8 @@ namespace ZenvoDex.Tests.Main
         {
             string[] result = (string[])ProgramRun.Start(() =>
             {
-                string message = null;
-                Timer timer = new Timer { Interval = 300 };
-                timer.Tick += (s, e) =>
-                {
-                    Form box = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault();
-                    if (box != null)
-                    {
-                        // Mono's message box draws its text itself rather than in a label.
-                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        message = box.Text + ": " + (text != null ? text.GetValue(box) : string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
-                        timer.Stop();
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                bool licensed = Program.CheckTrialLicenseAsync().Result;
+                bool licensed = false;
+                string message = ProgramRun.MessageOf(() => licensed = Program.CheckTrialLicenseAsync().Result);
                 return new[] { licensed.ToString(), message };
             });
 

@@ -56,6 +56,7 @@ namespace ZenvoDex.Tests.Reports
                 };
                 QImage first = addImage(new DateTime(2021, 3, 4), 2.5);
                 QImage second = addImage(new DateTime(2021, 3, 5), 3);
+                addImage(new DateTime(2021, 3, 6), 3);
                 Action<QImage, string, double> measure = (image, name, length) =>
                     image.AddMeasurement(new QMeasurement(Session.DefaultSession) { Name = name, MeasurementType = MeasurementType.ContinuousLine, Length = length });
                 measure(first, "Gap", 12.5);
@@ -70,12 +71,14 @@ namespace ZenvoDex.Tests.Reports
             var pages = (string[])result[0];
             Func<double, string> f4 = v => Regex.Escape(v.ToString("F04"));
 
-            Assert.Equal(3, pages.Length);
-            Assert.Matches(@"(?s)^CALSARIA \| Knee \| .*After surgery \| Table of content \| Graph of Knee \| 2 \| Image 1 \| 3 \| Image 2 \| 3 \| .*1 / 3", pages[0]);
+            Assert.Equal(4, pages.Length);
+            Assert.Matches(@"(?s)^CALSARIA \| Knee \| .*After surgery \| Table of content \| Graph of Knee \| 2 \| Image 1 \| 3 \| Image 2 \| 3 \| Image 3 \| 4 \| .*1 / 4", pages[0]);
             Assert.Matches(@"^CALSARIA \| Graph of Knee \|", pages[1]);
             Assert.Matches(@"(?s)^CALSARIA \| Image 1 \| Measurement \| Length \| Area \| Angle \| Gap \| " + f4(12.5) + @" .*\| Width \| " + f4(40)
                 + @" .*04/03/2021 \| Unit: \| Millimeters \| .*" + Regex.Escape((2.5).ToString(".00")) + @" .*\| Image 2 \| Measurement \| Length \| Area \| Angle \| Gap \| "
-                + f4(13.75) + @" .*\| Height \| " + f4(7) + " .*05/03/2021 .*" + Regex.Escape((3.0).ToString(".00")) + " .*3 / 3", pages[2]);
+                + f4(13.75) + @" .*\| Height \| " + f4(7) + " .*05/03/2021 .*" + Regex.Escape((3.0).ToString(".00")) + " .*3 / 4", pages[2]);
+            // The third image goes on to the next page, and its number runs on.
+            Assert.Matches(@"^CALSARIA \| Image 3 \|", pages[3]);
             Assert.DoesNotMatch("Image 2.*Width|Height.*Image 2", pages[2]);
             Assert.Equal(new[] { 250, 250 }, (int[])result[1]);
         }
@@ -94,15 +97,19 @@ namespace ZenvoDex.Tests.Reports
                 }
                 workspace.Save();
                 courses.ForEach(c => c.Save());
+                // Bert's three images take more than a page.
+                for (int i = 0; i < 3; i++)
+                    courses[2].AddImage(Png(400, 200), true);
                 var report = new WorkspaceReport();
                 ReportDataBuilder.Fill(report, workspace);
                 return PagesText(report);
             });
 
-            Assert.Equal(3, pages.Length);
+            Assert.Equal(4, pages.Length);
             Assert.Matches(@"^CALSARIA \| Clinic \| All patients \| Table of content \| Anna \| 2 \| Anna knee \| 2 \| Anna hip \| 2 \| Bert \| 3 \| Bert knee \| 3 \|", pages[0]);
             Assert.Matches(@"^CALSARIA \| Anna \| Anna knee \| Anna hip \|", pages[1]);
-            Assert.Matches(@"^CALSARIA \| Bert \| Bert knee \|", pages[2]);
+            Assert.Matches(@"^CALSARIA \| Bert \| Bert knee \| Image 1 \|", pages[2]);
+            Assert.Matches(@"^CALSARIA \| Image 2 \| .*\| Image 3 \|", pages[3]);
         }
     }
 }

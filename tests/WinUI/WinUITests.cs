@@ -14,6 +14,7 @@ using Microsoft.Win32;
 using Quantify.Framework.Domain;
 using ZenvoDex.Tests.Common;
 using ZenvoDex.Tests.Framework;
+using ZenvoDex.Tests.Main;
 using Xunit;
 
 namespace ZenvoDex.Tests.WinUI
@@ -102,12 +103,29 @@ namespace ZenvoDex.Tests.WinUI
                     using (UnitOfWork unitOfWork = new UnitOfWork())
                         images = unitOfWork.Query<QProjectItem>().Single(i => i.Oid == dialog.ItemWithImportedImages.Oid).Images.Count;
                     dialog.RemoveImagesFromDB();
+                    int left;
                     using (UnitOfWork unitOfWork = new UnitOfWork())
-                        return new[] { ok, images, unitOfWork.Query<QImage>().Count(), unitOfWork.Query<QProjectItem>().Count() };
+                        left = unitOfWork.Query<QImage>().Count() + unitOfWork.Query<QProjectItem>().Count();
+                    // Cancel pressed as soon as the import starts.
+                    using (ImportPDFDialog cancelled = new ImportPDFDialog(Environment.GetEnvironmentVariable("ZENVODEX_TEST_PDF")))
+                    {
+                        cancelled.Shown += (s, e) => ((Button)cancelled.Controls.Find("CancelSimpleButton", true).Single()).PerformClick();
+                        int cancel = cancelled.ShowDialog() == DialogResult.Cancel && cancelled.ItemWithImportedImages == null ? 1 : 0;
+                        return new[] { ok, images, left, cancel };
+                    }
                 }
             });
 
-            Assert.Equal(new[] { 1, 2, 0, 0 }, result);
+            Assert.Equal(new[] { 1, 2, 0, 1 }, result);
+        }
+
+        [Fact]
+        public void ErrorHandler_ShowsTheCallersMessageAndTheErrorsOwn()
+        {
+            string message = (string)ProgramRun.Start(() => ProgramRun.MessageOf(() =>
+                ErrorHandler.LogError("Could not navigate to GoogleMapsApi.html", new IOException("The page is missing"))));
+
+            Assert.Equal(": Could not navigate to GoogleMapsApi.html : The page is missing", message);
         }
 
         [Fact]
@@ -160,11 +178,13 @@ namespace ZenvoDex.Tests.WinUI
                     timer.Start();
                     ((Button)find("DeleteButton")).PerformClick();
                     string deleted = string.Join(",", Names<QWorkspace>());
-                    return new[] { single, added, renamed, deleted, control.CurrentItem.Name, find("DeleteButton").Enabled.ToString() };
+                    // The workspace and course controls share their layout, and scale to the same size.
+                    string scaled = (new WorkspaceControl().Size == new ProjectItemControl().Size).ToString();
+                    return new[] { single, added, renamed, deleted, control.CurrentItem.Name, find("DeleteButton").Enabled.ToString(), scaled };
                 }
             });
 
-            Assert.Equal(new[] { "False", "Home,Lab", "Home,Lab 2", "Home", "Home", "False" }, result);
+            Assert.Equal(new[] { "False", "Home,Lab", "Home,Lab 2", "Home", "Home", "False", "True" }, result);
         }
     }
 }

@@ -9,6 +9,7 @@ using Calsaria.Quantify.Framework;
 using Calsaria.Quantify.WinUI.Presentations.Forms;
 using Calsaria.Quantify.WinUI.Presentations.Wizard;
 using DevExpress.XtraBars.Docking2010;
+using RenviTra.IEvolution;
 using ZenvoDex.Tests.Common;
 using ZenvoDex.Tests.Main;
 using Xunit;
@@ -298,7 +299,9 @@ namespace ZenvoDex.Tests.Wizard
             string result = (string)ProgramRun.Start(() =>
             {
                 ZenvoDexWindow window = ProgramRun.OpenWindow();
-                string pdf = CommonTests.WriteTwoPagePdf();
+                // The extension as some programs write it, in capitals.
+                string pdf = Path.ChangeExtension(Path.GetTempFileName(), ".PDF");
+                File.Move(CommonTests.WriteTwoPagePdf(), pdf);
                 string pages = null, loaded = null;
                 new WizardRun(
                     (run, wizard) =>
@@ -335,6 +338,8 @@ namespace ZenvoDex.Tests.Wizard
                         texts.Add(map.chromeBrowser.Text);
                         Button(wizard, "ShowSearchBox");
                         texts.Add(map.chromeBrowser.Text);
+                        // A map that has no view yet answers no zoom, latitude or tilt.
+                        map.chromeBrowser.EvaluateScriptAsync("map.zoom = undefined; map.center.lat = undefined; map.tilt = undefined;");
                         Arrow(map.nextButtonPanel);
                         Assert.IsType<AdjustModule>(Page(wizard));
                         Assert.Equal(map.chromeBrowser.Size.ToString(), ImageSize(Board(wizard)));
@@ -364,6 +369,7 @@ namespace ZenvoDex.Tests.Wizard
                     ZenvoDexWindow window = ProgramRun.OpenWindow();
                     DirectVideoModule video = null;
                     string frame = null;
+                    var recording = new System.Diagnostics.Stopwatch();
                     new WizardRun(
                         (run, wizard) =>
                         {
@@ -374,13 +380,28 @@ namespace ZenvoDex.Tests.Wizard
                         {
                             run.WaitFor(video.Viewer.Image.Bitmap != null);
                             Button(wizard, "VideoRecButton");
+                            recording.Start();
                         },
                         (run, wizard) =>
                         {
-                            run.WaitFor(File.Exists("fragment.avi") && new FileInfo("fragment.avi").Length > 0);
+                            run.WaitFor(recording.ElapsedMilliseconds > 3000);
                             Button(wizard, "VideoStopButton");
                             Assert.True(video.Viewer.DirectShow.Duration > 0);
+                            // Back at the start stays there; Forward from the scroll bar's end stays at the end.
+                            var scrollBar = (ScrollBar)Field(video, "hScrollBar1");
+                            Button(wizard, "VideoBackButton");
+                            Assert.Equal(0, scrollBar.Value);
+                            scrollBar.Value = 995;
+                            Button(wizard, "VideoForwardButton");
+                            Assert.Equal(1000, scrollBar.Value);
+                            // Play goes on from where Back left the clip, in a new viewer.
+                            Button(wizard, "VideoBackButton");
+                            IEViewer stopped = video.Viewer;
+                            long position = stopped.DirectShow.Position;
+                            Assert.True(position > 0);
                             Button(wizard, "VideoPlayButton");
+                            Assert.True(video.Viewer.DirectShow.Position >= position);
+                            Assert.True(stopped.IsDisposed);
                         },
                         (run, wizard) =>
                         {

@@ -88,7 +88,10 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                     // Cancellation is checked only between pages, so a page already being rendered
                     // is finished and added first.
                     if (worker.CancellationPending)
+                    {
+                        e.Cancel = true;
                         break;
+                    }
 
                     // The value is the 1-based page number, not a percentage: with 10 pages, the
                     // third page shows as 3 of 10 in the label.
@@ -117,16 +120,14 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
       
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Error != null)
+            // A failed or cancelled run leaves ItemWithImportedImages unset, so RemoveImagesFromDB
+            // does nothing for this run.
+            if (e.Error != null || e.Cancelled)
             {
-                // ItemWithImportedImages stays unset, so RemoveImagesFromDB does nothing for this
-                // run.
                 DialogResult = DialogResult.Cancel;
                 return;
             }
             
-            // A cancelled run also ends here with OK and keeps the item with the pages imported so
-            // far.
             ItemWithImportedImages = e.Result as QProjectItem;
             DialogResult = DialogResult.OK;
         }

@@ -25,7 +25,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.PresentationHelpers
             Logs.Write("1.0.7.0" + " " + a_ErrorMessage + " " + a_Exception.Message + " " + a_Exception.StackTrace + " " + a_Exception.InnerException);
             
                 if(!supressMsg)
-                XtraMessageBox.Show("test:" + a_Exception.Message + " : " + a_Exception.StackTrace + " : " + a_Exception.InnerException);
+                XtraMessageBox.Show(a_ErrorMessage + " : " + a_Exception.Message);
         }
     }
 }

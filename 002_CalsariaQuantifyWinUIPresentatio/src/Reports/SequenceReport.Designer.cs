@@ -407,7 +407,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Reports
             this.ImageNumberLabel.StylePriority.UseFont = false;
             xrSummary.FormatString = "Image {0:#}";
             xrSummary.Func = DevExpress.XtraReports.UI.SummaryFunc.RecordNumber;
-            xrSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.ImageNumberLabel.Summary = xrSummary;
             this.ImageNumberLabel.Text = "Image";
             this.ImageNumberLabel.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.ImageNumberLabel_BeforePrint);

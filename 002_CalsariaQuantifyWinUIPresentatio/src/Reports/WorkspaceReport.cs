@@ -576,7 +576,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Reports
             this.ImageNumberLabel.StylePriority.UseFont = false;
             xrSummary1.FormatString = "Image {0:#}";
             xrSummary1.Func = DevExpress.XtraReports.UI.SummaryFunc.RecordNumber;
-            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.ImageNumberLabel.Summary = xrSummary1;
             this.ImageNumberLabel.Text = "Image";
             // 

@@ -80,9 +80,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         {
             if (CommandHelper.SelectImageCommand(DrawingBoard, null, ProcessWizard, FileType.Image))
             {
-                // Routing looks only at the last three characters of the path, case-sensitively.
-                // Any other ending goes through image import.
-                if (ProcessWizard.SelectedFile != null && ProcessWizard.SelectedFile.Substring(ProcessWizard.SelectedFile.Length - 3) == "pdf")
+                // Routing looks only at the last three characters of the path, in any case. Any
+                // other ending goes through image import.
+                if (ProcessWizard.SelectedFile != null && ProcessWizard.SelectedFile.Substring(ProcessWizard.SelectedFile.Length - 3).ToLower() == "pdf")
                 {
                     CommandHelper.ImportPDFCommand(DrawingBoard, null, ProcessWizard, ProcessWizard.SelectedFile);
                 }

@@ -77,11 +77,13 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
 
 
         /// <summary>
-        /// Replaces whatever is in Panel2 with a fresh viewer. Viewer reads Controls[0], so Panel2
-        /// must hold only this viewer.
+        /// Replaces whatever is in Panel2 with a fresh viewer, and disposes the one it replaces.
+        /// Viewer reads Controls[0], so Panel2 must hold only this viewer.
         /// </summary>
         private void InitializeViewer()
         {
+            if (this.splitContainer1.Panel2.Controls.Count > 0)
+                this.Viewer.Dispose();
             this.splitContainer1.Panel2.Controls.Clear();
 
             var viewer = new IEViewer();
@@ -297,9 +299,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         {
             this.timer1.Enabled = false;
             PauseVideo();
-            // A step of 10 on the 0–1000 scale is 1% of the clip's duration.
-            this.SetVideoPositionCommon(this.hScrollBar1.Value - 10);
-            this.SetScrollBars(this.hScrollBar1.Value - 10);
+            // A step of 10 on the 0–1000 scale is 1% of the clip's duration; it stops at the start.
+            this.SetVideoPositionCommon(Math.Max(this.hScrollBar1.Minimum, this.hScrollBar1.Value - 10));
+            this.SetScrollBars(Math.Max(this.hScrollBar1.Minimum, this.hScrollBar1.Value - 10));
         }
 
 
@@ -307,8 +309,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         {
             this.timer1.Enabled = false;
             PauseVideo();
-            this.SetVideoPositionCommon(this.hScrollBar1.Value + 10);
-            this.SetScrollBars(this.hScrollBar1.Value + 10);
+            // The step stops at the end of the scroll bar.
+            this.SetVideoPositionCommon(Math.Min(this.hScrollBar1.Maximum, this.hScrollBar1.Value + 10));
+            this.SetScrollBars(Math.Min(this.hScrollBar1.Maximum, this.hScrollBar1.Value + 10));
         }
 
         public void SetVideoPositionCommon(int position)
@@ -473,10 +476,12 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
             Viewer.DirectShow.Pause();
         }
         /// <summary>
-        /// Playback always rebuilds the viewer and reopens the clip file from its beginning.
+        /// Playback always rebuilds the viewer and reopens the clip file, at the position the clip
+        /// had before.
         /// </summary>
         public void PlayVideo()
         {
+            var position = Viewer.DirectShow.Position;
             if (Viewer.DirectShow.Connected)
             {
                 Viewer.DirectShow.Stop();
@@ -499,6 +504,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
             {
                 Viewer.DirectShow.Connect();
             }
+            Viewer.DirectShow.Position = position;
             Viewer.DirectShow.Run();
         }
         private void simpleButton1_Click(object sender, EventArgs e)

@@ -119,7 +119,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         private void SetZoomLevel()
         {
             CefSharp.JavascriptResponse response = GetZoomLevel();
-            if (response != null)
+            if (response != null && response.Result != null)
             {
                 ZoomVariable = Convert.ToInt32(response.Result.ToString());
             }
@@ -128,7 +128,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         private void SetLatValue()
         {
             CefSharp.JavascriptResponse response = GetLatValue();
-            if (response != null)
+            if (response != null && response.Result != null)
             {
                 LatValue = Convert.ToDecimal(response.Result.ToString());
             }
@@ -154,7 +154,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         private void SetTilt()
         {
             CefSharp.JavascriptResponse response = GetTilt();
-            if (response != null)
+            if (response != null && response.Result != null)
             {
                 Tilt = Convert.ToInt32(response.Result.ToString());
             }

@@ -966,7 +966,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
     private static bool IsEquals(Point p1, Point p2)
     {
       return (Math.Abs(p1.X - p2.X) == 0 &&
-         Math.Abs(p1.Y - p2.Y) == 2);
+         Math.Abs(p1.Y - p2.Y) == 0);
     }
 
     private void ExportSequenceToCsv(TextWriter writer, QProjectItem sequence)

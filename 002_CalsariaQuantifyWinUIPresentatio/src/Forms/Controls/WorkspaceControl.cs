@@ -142,7 +142,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls {
             // 
             // WorkspaceControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(3F, 13F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "WorkspaceControl";
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl)).EndInit();
