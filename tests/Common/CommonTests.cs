@@ -72,6 +72,11 @@ namespace ZenvoDex.Tests.Common
             {
                 Assert.False(helper.LoadPDF(path));
                 Assert.Equal(0, helper.PagesCount);
+                // A PDF that was open before is closed and gone.
+                Assert.True(helper.LoadPDF(WriteTwoPagePdf()));
+                Assert.False(helper.LoadPDF(path));
+                Assert.Equal(0, helper.PagesCount);
+                Assert.Null(helper.GetImageFromPage(0));
             }
             File.Delete(path);
         }

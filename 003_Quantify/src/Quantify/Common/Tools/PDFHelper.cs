@@ -16,6 +16,7 @@ namespace Quantify.Common.Tools
                 if (m_PDFFile != null)
                 {
                     m_PDFFile.Dispose();
+                    m_PDFFile = null;
                 }
 
                 m_PDFFile = PDFFile.Open(filePath);

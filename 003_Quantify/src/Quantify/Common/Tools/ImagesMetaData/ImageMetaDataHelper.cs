@@ -43,7 +43,7 @@ namespace Quantify.Common.Tools.ImagesMetaData
             ImageFormat result;
             try
             {
-                using (Stream stream = File.Open(filePath, FileMode.Open))
+                using (Stream stream = File.OpenRead(filePath))
                 {
                     Image image = Image.FromStream(stream);
                     result = image.RawFormat;
