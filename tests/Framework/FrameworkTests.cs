@@ -158,6 +158,45 @@ namespace ZenvoDex.Tests.Framework
         }
 
         [Fact]
+        public void AnObjectAddedToAWorkspace_AndTheDefaultObjectOfAWorkspaceSavedInAUnitOfWork_AreInTheWorkspacesObjects()
+        {
+            var result = (string[])ProgramStart.Start(ProgramStart.NewDatabase(), () =>
+            {
+                QWorkspace workspace = QWorkspace.CreateWorkspaceWithDefaultNames();
+                new QProject(Session.DefaultSession) { Name = "Second" }.AddToWorkspace(workspace);
+                using (UnitOfWork unitOfWork = new UnitOfWork())
+                {
+                    QWorkspace lab = new QWorkspace(unitOfWork) { Name = "Lab" };
+                    unitOfWork.CommitChanges();
+                    QProject project = lab.Projects.Single();
+                    return new[] { string.Join(",", workspace.Projects.Select(p => p.Name)),
+                        project.Name + " " + (project.Session == unitOfWork) + " " + (project.ProjectItems.Single().Session == unitOfWork) };
+                }
+            });
+
+            Assert.Equal(new[] { "Workspace(1)_Object(1),Second", "Lab_Object(1) True True" }, result);
+        }
+
+        [Fact]
+        public void CopyMembers_GivesTheFigureTheLocalizedTitle_AndNoneForAMeasurementWithoutAName()
+        {
+            var named = new QFigure(null);
+            new QMeasurement(Session.DefaultSession) { Name = "Figure2", MeasurementType = MeasurementType.ContinuousLine }.CopyMembers(named);
+            var unnamed = new QFigure(null);
+            new QMeasurement(MeasurementType.ContinuousLine, null).CopyMembers(unnamed);
+
+            Assert.Equal("Figure2 Figure2", named.Name + " " + named.Title);
+            Assert.Null(unnamed.Title);
+        }
+
+        [Fact]
+        public void InterfaceFactory_GivesAFactoryErrorForAComponentThatIsNotConfigured()
+        {
+            // The tests' configuration names the drawing board only.
+            Assert.Throws<FactoryException>(() => InterfaceFactory.GetProjectExplorer());
+        }
+
+        [Fact]
         public void GetImageUnit_FallsBackThroughCourseObjectAndWorkspace()
         {
             Session session = Session.DefaultSession;

@@ -23,9 +23,9 @@ namespace Calsaria.Quantify.Framework
 				return(IDrawingBoard) InterfaceFactory.CreateObject(configuration.ComponentNamespace, configuration.ComponentAssembly, configuration.ComponentClass);
 			}
 			catch(Exception error) {
-				// If reading the settings itself failed, configuration is still null and this line
-				// throws a NullReferenceException instead of the FactoryException.
-				throw(new FactoryException(InterfaceFactory.CreateErrorReport(configuration.ComponentNamespace, configuration.ComponentAssembly, configuration.ComponentClass, "Kunne ikke oprette DrawingBoard"), error));
+				// If reading the settings itself failed, configuration is still null and the report
+				// goes without its names.
+				throw(new FactoryException(InterfaceFactory.CreateErrorReport(configuration?.ComponentNamespace, configuration?.ComponentAssembly, configuration?.ComponentClass, "Kunne ikke oprette DrawingBoard"), error));
 			}
 		}
 
@@ -42,7 +42,7 @@ namespace Calsaria.Quantify.Framework
 			catch(Exception error) {
 				// Same null case as GetDrawingBoard: a failure while reading the settings leaves
 				// configuration null here.
-				throw(new FactoryException(InterfaceFactory.CreateErrorReport(configuration.ComponentNamespace, configuration.ComponentAssembly, configuration.ComponentClass, "Kunne ikke oprette ProjectExplorer"), error));
+				throw(new FactoryException(InterfaceFactory.CreateErrorReport(configuration?.ComponentNamespace, configuration?.ComponentAssembly, configuration?.ComponentClass, "Kunne ikke oprette ProjectExplorer"), error));
 			}
 		}
 

@@ -127,9 +127,8 @@ namespace Calsaria.Quantify.Framework
         {
           return global::Quantify.Framework.Properties.Strings.Ruler;
         }
-        // Both conditions are identical. A null Name throws here, since StartsWith is called on
-        // it.
-        if( this.Name.StartsWith("Figure" ) && this.Name.StartsWith( "Figure" ) )
+        // Both conditions are identical. A null Name goes on to the stored title.
+        if( this.Name != null && this.Name.StartsWith("Figure" ) && this.Name.StartsWith( "Figure" ) )
         {
             // Only the "Figure" text is replaced and the rest of the name is kept. For example,
             // "Figure3" gives the localized word followed by 3, and it is rebuilt on every read.
@@ -145,7 +144,7 @@ namespace Calsaria.Quantify.Framework
           {
             this.m_Title = global::Quantify.Framework.Properties.Strings.Ruler;
           }
-          else if (this.Name.StartsWith("Figure"))
+          else if (this.Name != null && this.Name.StartsWith("Figure"))
           {
             this.m_Title = this.Name.Replace("Figure", global::Quantify.Framework.Properties.Strings.Figure);
           }

@@ -186,19 +186,19 @@ namespace Calsaria.Quantify.Framework
                 }
                 // A name starting with "Figure" is shown with that word localized every time, so a
                 // stored title never hides it.
-                if (m_Name.StartsWith("Figure"))
+                if (m_Name != null && m_Name.StartsWith("Figure"))
                 {
                     return m_Name.Replace("Figure", Strings.Figure);
                 }
                 // The stored title is used only when it holds text; otherwise a fallback is
-                // derived from the name. A null name throws here.
+                // derived from the name, and a null name gives null.
                 if (string.IsNullOrWhiteSpace(m_Title))
                 {
                     if (m_Name == "Ruler")
                     {
                         m_Title = Strings.Ruler;
                     }
-                    else if (m_Name.StartsWith("Figure"))
+                    else if (m_Name != null && m_Name.StartsWith("Figure"))
                     {
                         m_Title = m_Name.Replace("Figure", Strings.Figure);
                     }

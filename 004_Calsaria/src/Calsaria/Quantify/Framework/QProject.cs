@@ -63,9 +63,9 @@ namespace Calsaria.Quantify.Framework
         /// <param name="workspace">The workspace.</param>
         public void AddToWorkspace(QWorkspace workspace)
         {
-            // Only the field is set, without SetMemberValue, so XPO may not record this as a
-            // change and the association collection is not updated.
-            m_Workspace = workspace;
+            // Set through the property, so the change is recorded and the workspace's Projects
+            // collection takes the project.
+            Workspace = workspace;
         }
 
         // Public Virtual Methods (2) 

@@ -59,18 +59,19 @@ namespace Quantify.Framework.Domain
         }
 
         /// <summary>
-        /// Adds one default project with one default course, named after the workspace.
+        /// Adds one default project with one default course, named after the workspace, in the
+        /// workspace's session.
         /// </summary>
         private static QProject AddWorkspaceChilds(QWorkspace initialWorkspace)
         {
             string objectName = string.Format("{0}_Object(1)", initialWorkspace.Name);
 
-            QProject project = new QProject(Session.DefaultSession) { Name = objectName };
+            QProject project = new QProject(initialWorkspace.Session) { Name = objectName };
             initialWorkspace.Projects.Add(project);
 
             string projectItemName = string.Format("{0}_Course(1)", objectName);
 
-            QProjectItem course = new QProjectItem(Session.DefaultSession) { Name = projectItemName };
+            QProjectItem course = new QProjectItem(initialWorkspace.Session) { Name = projectItemName };
             project.AddProjectItem(course);
             return project;
         }
