@@ -57,8 +57,27 @@ namespace ZenvoDex.Tests.Imaging
             Assert.Equal(90, boxes[3].GetMeasureResult(Unit.Millimeters, 2), 6);
 
             boxes[2].Redraw(Unit.Millimeters, 2, 2);
-            var text = viewer.Controls.OfType<BalloonResultBoxControl>().Single(c => c.Parent == boxes[2]).Text;
-            Assert.Equal("Area: " + F(161.29) + " mm²" + Environment.NewLine + "Perimeter: " + F(50.8) + " mm", text);
+            var control = viewer.Controls.OfType<BalloonResultBoxControl>().Single(c => c.Parent == boxes[2]);
+            Assert.Equal("Area: " + F(161.29) + " mm²" + Environment.NewLine + "Perimeter: " + F(50.8) + " mm", control.Text);
+
+            // A box too small for its text at 8 points gets a smaller font that fits, and drawn at
+            // a point of another surface twice it is at that point both times.
+            control.Size = new Size(60, 40);
+            Func<Bitmap> draw = () =>
+            {
+                var bitmap = new Bitmap(200, 200);
+                using (var graphics = Graphics.FromImage(bitmap))
+                    control.Draw(graphics, new Point(30, 30));
+                return bitmap;
+            };
+            draw().Dispose();
+            using (var again = draw())
+            using (var graphics = Graphics.FromImage(again))
+            {
+                SizeF size = graphics.MeasureString(control.Title + Environment.NewLine + control.Text, control.Font);
+                Assert.True(size.Width <= 60 && size.Height <= 40, size.ToString());
+                Assert.Equal(0, again.GetPixel(100, 80).A);
+            }
         }
 
         [Fact]

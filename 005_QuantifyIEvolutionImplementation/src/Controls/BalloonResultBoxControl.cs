@@ -147,7 +147,7 @@ namespace Quantify.IEvolutionImplementation.Controls
         /// <summary>
         /// Paints the border, then the content inset by BorderWidth, then the centred title and
         /// value text. Drawing is offset by startPoint, which lets the balloon be painted onto
-        /// another surface as well as onto itself.
+        /// another surface as well as onto itself; the regions are moved back afterwards.
         /// </summary>
         public void Draw(Graphics graphics, Point startPoint)
         {
@@ -158,10 +158,13 @@ namespace Quantify.IEvolutionImplementation.Controls
             // content uses BackColor.
             var b1 = new SolidBrush(Selected ? Color.Black : Color.FromArgb(0, 149, 210));
             graphics.FillRegion(b1, m_Border);
+            b1.Dispose();
             var b2 = new SolidBrush(Selected ? Color.Black : BackColor);
 
             graphics.FillRegion(b2, m_Content);
             b2.Dispose();
+            m_Content.Translate(-startPoint.X, -startPoint.Y);
+            m_Border.Translate(-startPoint.X, -startPoint.Y);
             var stringSize = new SizeF();
 
 
@@ -169,22 +172,23 @@ namespace Quantify.IEvolutionImplementation.Controls
             string textToDraw = Title + Environment.NewLine + Text;
 
             // Measures the title and value together against both the width and the height of the
-            // control, replacing Font until the text fits.
+            // control, replacing Font with one 0.1 point smaller until the text fits or the size
+            // is down to 0.1.
             while (true)
             {
                 stringSize = graphics.MeasureString(textToDraw, Font);
-                if (stringSize.Width <= Width && stringSize.Height <= Height)
+                if (stringSize.Width <= Width && stringSize.Height <= Height || Font.Size == 0.1f)
                 {
                     break;
                 }
-                Font = new Font(Font.FontFamily.ToString(),
-                                (float)(Font.Size - 0.1 <= 0 ? Font.Size - 0.1 : 0.1),
+                Font = new Font(Font.FontFamily.Name,
+                                (float)(Font.Size - 0.1 > 0.1 ? Font.Size - 0.1 : 0.1),
                                 Font.Style);
             }
             // 0.1 is the floor size; if it is reached, the font is set back to 8.
             if (Font.Size == 0.1f)
             {
-                Font = new Font(Font.FontFamily.ToString(), 8, Font.Style);
+                Font = new Font(Font.FontFamily.Name, 8, Font.Style);
             }
 
             var p = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
@@ -195,6 +199,8 @@ namespace Quantify.IEvolutionImplementation.Controls
 
             var b = new SolidBrush(ForeColor);
             graphics.DrawString(textToDraw, Font, b, r, p);
+            b.Dispose();
+            p.Dispose();
         }
 
         /// <summary>
@@ -239,6 +245,7 @@ namespace Quantify.IEvolutionImplementation.Controls
                           BorderWidth, Width - (BorderWidth * 2),
                           GetRectHeight() - (BorderWidth * 2), RoundRadius);
             m_Content.Union(gp);
+            gp.Dispose();
         }
 
         /// <summary>

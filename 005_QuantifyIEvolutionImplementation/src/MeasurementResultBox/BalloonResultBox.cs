@@ -212,7 +212,11 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
             
          
             // A balloon smaller than 4 px on either side is not drawn.
-            if (m_ResultBoxControl.Height < 4 || m_ResultBoxControl.Width < 4) return;
+            if (m_ResultBoxControl.Height < 4 || m_ResultBoxControl.Width < 4)
+            {
+                m_ResultBoxControl.Dispose();
+                return;
+            }
 
             m_ResultBoxControl.Title = m_resultBoxControl.Title;
             m_ResultBoxControl.Text = m_resultBoxControl.Text;
@@ -227,6 +231,7 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
             }
 
             m_ResultBoxControl.Draw(image, m_ResultBoxControl.Location);
+            m_ResultBoxControl.Dispose();
         }
         #endregion
 
@@ -235,6 +240,7 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
             // The control is removed from the viewer before it is disposed, so the viewer never
             // holds a disposed child.
             m_ieViewer.Controls.Remove(m_resultBoxControl);
+            m_resultBoxControl.ContextMenuStrip.Dispose();
             m_resultBoxControl.Dispose();
         }
 
@@ -342,6 +348,7 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
             {
                 m_resultBoxControl.BackColor = colorDiag.Color;
             }
+            colorDiag.Dispose();
 
             // The control is repainted and the event is raised even when the dialog is cancelled.
             // Handlers receive the control as sender and null arguments.
@@ -375,6 +382,7 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
                 m_resultBoxControl.Font = new Font(fd.Font.Name, fd.Font.Size);
                 m_resultBoxControl.ForeColor = fd.Color;
             }
+            fd.Dispose();
 
             m_resultBoxControl.Invalidate();
             OnFontChanged(null);
