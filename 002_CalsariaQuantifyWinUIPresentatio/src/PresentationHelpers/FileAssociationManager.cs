@@ -155,7 +155,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.PresentationHelpers
                 objassociation.ContentType = "application/quantifyimage";
                 objassociation.FullName = "Jpg Files!";
                 objassociation.ProperName = "Jpg File";
-                objassociation.AddCommand("open", "\"" + Assembly.GetExecutingAssembly().Location + "\" \" %1\"");
+                objassociation.AddCommand("open", "\"" + Assembly.GetExecutingAssembly().Location + "\" \"%1\"");
                 objassociation.IconPath = Assembly.GetExecutingAssembly().Location;
                 objassociation.IconIndex = 0;
                 objassociation.Create();
@@ -271,12 +271,17 @@ namespace Calsaria.Quantify.WinUI.Presentations.PresentationHelpers
             }
             for (int i = 0; i < keyParts.Length; i++)
             {
+                // Each key on the way is closed once the next one is open.
+                RegistryKey parent = key;
                 key = key.OpenSubKey(keyParts[i]);
+                if (parent != rootKey)
+                    parent.Close();
                 if (key == null)
                     return false;
                 if (i == keyParts.Length - 1)
                 {
-                    return key.GetValue(value, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
+                    using (key)
+                        return key.GetValue(value, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
                 }
             }
             return false;
@@ -296,7 +301,11 @@ namespace Calsaria.Quantify.WinUI.Presentations.PresentationHelpers
             }
             for (int i = 0; i < keyParts.Length; i++)
             {
+                // Each key on the way is closed once the next one is open.
+                RegistryKey parent = key;
                 key = key.OpenSubKey(keyParts[i], true);
+                if (parent != rootKey)
+                    parent.Close();
                 if (key == null)
                     return null;
                 if (i == keyParts.Length - 1)
@@ -376,7 +385,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.PresentationHelpers
                         if (fileExtsKey == null)
                             return;
 
-                        fileExtsKey.CreateSubKey(extension);
+                        fileExtsKey.CreateSubKey(extension)?.Close();
                     }
                 }
 

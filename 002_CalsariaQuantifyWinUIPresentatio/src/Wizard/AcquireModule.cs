@@ -54,6 +54,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         {
             var Image = Clipboard.GetImage(); 
             tileItem4.Enabled = Image != null; 
+            Image?.Dispose();
         }
 
         internal override void HideModule()

@@ -684,10 +684,12 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
     {
       try
       {
-        TextWriter writer = File.CreateText(filePath);
-        ExportSequenceToCsv(writer, ActiveProjectItem);
-        writer.Flush();
-        writer.Close();
+        using (TextWriter writer = File.CreateText(filePath))
+        {
+          ExportSequenceToCsv(writer, ActiveProjectItem);
+          writer.Flush();
+          writer.Close();
+        }
       }
       catch (System.Exception e)
       {
@@ -699,10 +701,12 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
     {
       try
       {
-        TextWriter writer = File.CreateText(filePath);
-        ExportProjectToCsv(writer, ActiveProject);
-        writer.Flush();
-        writer.Close();
+        using (TextWriter writer = File.CreateText(filePath))
+        {
+          ExportProjectToCsv(writer, ActiveProject);
+          writer.Flush();
+          writer.Close();
+        }
       }
       catch (System.Exception e)
       {
@@ -714,10 +718,12 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
     {
       try
       {
-        TextWriter writer = File.CreateText(filePath);
-        ExportWorkspaceToCsv(writer, ActiveWorkspace);
-        writer.Flush();
-        writer.Close();
+        using (TextWriter writer = File.CreateText(filePath))
+        {
+          ExportWorkspaceToCsv(writer, ActiveWorkspace);
+          writer.Flush();
+          writer.Close();
+        }
       }
       catch (System.Exception e)
       {

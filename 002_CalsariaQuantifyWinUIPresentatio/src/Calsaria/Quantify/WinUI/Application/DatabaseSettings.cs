@@ -326,7 +326,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user.DrawingLineColour == 0)
                 {
-                    user.DrawingLineColour = System.Drawing.Color.Black.ToArgb();
+                    user.DrawingLineColour = Color.FromArgb(0, 149, 210).ToArgb();
 
                     user.Save();
 
