@@ -103,20 +103,23 @@ namespace ZenvoDex.Tests.WinUI
                     using (UnitOfWork unitOfWork = new UnitOfWork())
                         images = unitOfWork.Query<QProjectItem>().Single(i => i.Oid == dialog.ItemWithImportedImages.Oid).Images.Count;
                     dialog.RemoveImagesFromDB();
-                    int left;
+                    int imagesLeft, coursesLeft;
                     using (UnitOfWork unitOfWork = new UnitOfWork())
-                        left = unitOfWork.Query<QImage>().Count() + unitOfWork.Query<QProjectItem>().Count();
+                    {
+                        imagesLeft = unitOfWork.Query<QImage>().Count();
+                        coursesLeft = unitOfWork.Query<QProjectItem>().Count();
+                    }
                     // Cancel pressed as soon as the import starts.
                     using (ImportPDFDialog cancelled = new ImportPDFDialog(Environment.GetEnvironmentVariable("ZENVODEX_TEST_PDF")))
                     {
                         cancelled.Shown += (s, e) => ((Button)cancelled.Controls.Find("CancelSimpleButton", true).Single()).PerformClick();
                         int cancel = cancelled.ShowDialog() == DialogResult.Cancel && cancelled.ItemWithImportedImages == null ? 1 : 0;
-                        return new[] { ok, images, left, cancel };
+                        return new[] { ok, images, imagesLeft, coursesLeft, cancel };
                     }
                 }
             });
 
-            Assert.Equal(new[] { 1, 2, 0, 1 }, result);
+            Assert.Equal(new[] { 1, 2, 0, 0, 1 }, result);
         }
 
         [Fact]
