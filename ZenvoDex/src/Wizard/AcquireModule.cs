@@ -79,7 +79,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         
         private void ImportImageTile_ItemClick(object sender, TileItemEventArgs e)
         {
-            if (CommandHelper.SelectImageCommand(DrawingBoard, null, ProcessWizard, FileType.Image))
+            if (CommandHelper.SelectImageCommand(DrawingBoard, null, ProcessWizard, FileType.image))
             {
                 // Routing looks only at the last three characters of the path, in any case. Any
                 // other ending goes through image import.
@@ -89,7 +89,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
                 }
                 else
                 {
-                    if (CommandHelper.ImportImageCommand(DrawingBoard, null, ProcessWizard, FileType.Image))
+                    if (CommandHelper.ImportImageCommand(DrawingBoard, null, ProcessWizard, FileType.image))
                     {
                         // A stored fixed ruler is used only when auto calibration is off and fixed
                         // calibration is on. It skips the adjust step and goes straight to

@@ -143,7 +143,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
             this.prevButtonPanel.BringToFront();
             this.nextButtonPanel.BringToFront();
 
-            if (!CommandHelper.ImportImageCommand(this.DrawingBoard, null, ProcessWizard, FileType.Unknown))
+            if (!CommandHelper.ImportImageCommand(this.DrawingBoard, null, ProcessWizard, FileType.unknown))
             {
                 return;
             }

@@ -5,9 +5,6 @@ namespace Quantify.Common.Enums
         unknown,
         image,
         video,
-        pdf,
-        // Names used by the wizard (AcquireModule, DirectVideoModule).
-        Unknown = unknown,
-        Image = image
+        pdf
     }
 }
