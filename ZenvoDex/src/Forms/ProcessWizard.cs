@@ -345,10 +345,10 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             {
                 // The module type is created by reflection from ControlTypeName. That type must
                 // live in this assembly and have a parameterless constructor.
-                CalibrateModule info_module = e.Document.Tag is CalibrateModule ? (CalibrateModule)e.Document.Tag : Activator.CreateInstance(Assembly.GetExecutingAssembly().GetType(e.Document.ControlTypeName)) as CalibrateModule;
-                info_module.Show(DrawingBoard);
-                e.Document.Tag = info_module;
-                e.Control = info_module;
+                CalibrateModule calibrateModule = e.Document.Tag is CalibrateModule ? (CalibrateModule)e.Document.Tag : Activator.CreateInstance(Assembly.GetExecutingAssembly().GetType(e.Document.ControlTypeName)) as CalibrateModule;
+                calibrateModule.Show(DrawingBoard);
+                e.Document.Tag = calibrateModule;
+                e.Control = calibrateModule;
                 return;
             }
             BaseModule module = e.Document.Tag is BaseModule ? (BaseModule)e.Document.Tag : Activator.CreateInstance(Assembly.GetExecutingAssembly().GetType(e.Document.ControlTypeName)) as BaseModule;
