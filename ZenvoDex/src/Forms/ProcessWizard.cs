@@ -859,13 +859,13 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
 
                 int zoom = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).ZoomVariable;
                 decimal lat = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).LatValue;
-                bool webviewOpened = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).StreetviewOpened;
+                bool streetviewOpened = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).StreetviewOpened;
                 bool automaticCalibration = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).AutomaticCalibration;
                 int tilt = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).Tilt;
                 // Automatic calibration runs only for a flat top-down view: no street view, tilt
                 // not 45, and zoom between 4 and 20 inclusive. When it applies, Adjust and Scale
                 // are skipped and the calibrated image opens straight in Measure.
-                if (!webviewOpened && tilt != 45)
+                if (!streetviewOpened && tilt != 45)
                 {
                     if (automaticCalibration && zoom > 3 && zoom < 21)
                     {
