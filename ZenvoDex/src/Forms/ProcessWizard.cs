@@ -512,7 +512,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             {
                 // Measure always opens in line measurement, with its button shown as checked.
                 DrawingBoard.SetDrawingMode(DrawingBoardMode.LineMeasurement);
-                foreach (DevExpress.XtraBars.Docking2010.WindowsUIButton item in ((DevExpress.XtraBars.Docking2010.Views.WindowsUI.BaseContentContainer)stepsGroup).Buttons)
+                foreach (DevExpress.XtraBars.Docking2010.WindowsUIButton item in stepsGroup.Buttons)
                 {
                     if ((string)item.Tag == "LineMeasurement")
                     {
@@ -593,7 +593,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         /// </summary>
         private void ResetCheckedButtons(string excludingBtn)
         {
-            foreach (DevExpress.XtraBars.Docking2010.WindowsUIButton item in ((DevExpress.XtraBars.Docking2010.Views.WindowsUI.BaseContentContainer)stepsGroup).Buttons)
+            foreach (DevExpress.XtraBars.Docking2010.WindowsUIButton item in stepsGroup.Buttons)
             {
                 if (excludingBtn != (string)item.Tag && (string)item.Tag != "ShowMapControls" && (string)item.Tag != "ShowMapScale" && (string)item.Tag != "MapAutocalibrate" && (string)item.Tag != "ShowSearchBox")
                 {
@@ -672,11 +672,11 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                 case "VideoBackButton":
                     // The video buttons switch their enabled states as a small state machine:
                     // idle, recording or playing. Only Stop is enabled while recording or playing.
-                    DirectVideoModule VideoBackControl = (DirectVideoModule)((DevExpress.XtraBars.Docking2010.Views.BaseDocument)DirectVideoControl).Control;
+                    DirectVideoModule VideoBackControl = (DirectVideoModule)DirectVideoControl.Control;
                     VideoBackControl.BackVideo();
                     break;
                 case "VideoRecButton":
-                    DirectVideoModule dvm = (DirectVideoModule)((DevExpress.XtraBars.Docking2010.Views.BaseDocument)DirectVideoControl).Control;
+                    DirectVideoModule dvm = (DirectVideoModule)DirectVideoControl.Control;
                     dvm.StartVideoRecord();
 
                     WizardButtons.GetButtonByTag(stepsGroup.Buttons, "VideoBackButton").Properties.Enabled = false;
@@ -688,7 +688,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                     IsRecordStarted = true;
                     break;
                 case "VideoStopButton":
-                    DirectVideoModule dvmStop = (DirectVideoModule)((DevExpress.XtraBars.Docking2010.Views.BaseDocument)DirectVideoControl).Control;
+                    DirectVideoModule dvmStop = (DirectVideoModule)DirectVideoControl.Control;
                     // The same Stop button ends either a recording or a playback, depending on
                     // which one was started last.
                     if (IsRecordStarted)
@@ -708,7 +708,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
 
                     break;
                 case "VideoPlayButton":
-                    DirectVideoModule dvmPlay = (DirectVideoModule)((DevExpress.XtraBars.Docking2010.Views.BaseDocument)DirectVideoControl).Control;
+                    DirectVideoModule dvmPlay = (DirectVideoModule)DirectVideoControl.Control;
                     dvmPlay.PlayVideoCommon();
 
                     WizardButtons.GetButtonByTag(stepsGroup.Buttons, "VideoBackButton").Properties.Enabled = false;
@@ -718,7 +718,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                     WizardButtons.GetButtonByTag(stepsGroup.Buttons, "VideoForwardButton").Properties.Enabled = false;
                     break;
                 case "VideoForwardButton":
-                    DirectVideoModule VideoForwardControl = (DirectVideoModule)((DevExpress.XtraBars.Docking2010.Views.BaseDocument)DirectVideoControl).Control;
+                    DirectVideoModule VideoForwardControl = (DirectVideoModule)DirectVideoControl.Control;
                     VideoForwardControl.ForwardVideo();
                     break;
                 default:
