@@ -322,8 +322,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         /// </summary>
         private void DrawingBoard_DrawingBoardStateChanged(object sender, global::Quantify.Framework.DelegatesAndArguments.BoardStateChangedEventArgs e)
         {
-            var state = e.CurrentDrawingBoardState;
-            if (state == DrawingBoardState.ImageLoaded)
+            if (e.CurrentDrawingBoardState == DrawingBoardState.ImageLoaded)
             {
                 this.DrawingBoard.SetDrawingMode(DrawingBoardMode.ZoomIn);
                 (windowsUIView1.ActiveDocument.Control as BaseModule).nextButtonPanel.Enabled = true;
