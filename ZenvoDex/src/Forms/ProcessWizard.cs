@@ -322,8 +322,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         /// </summary>
         private void DrawingBoard_DrawingBoardStateChanged(object sender, global::Quantify.Framework.DelegatesAndArguments.BoardStateChangedEventArgs e)
         {
-            var state = e.CurrentDrawingBoardState;
-            if (state == DrawingBoardState.ImageLoaded)
+            if (e.CurrentDrawingBoardState == DrawingBoardState.ImageLoaded)
             {
                 this.DrawingBoard.SetDrawingMode(DrawingBoardMode.ZoomIn);
                 (windowsUIView1.ActiveDocument.Control as BaseModule).nextButtonPanel.Enabled = true;
@@ -345,10 +344,10 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             {
                 // The module type is created by reflection from ControlTypeName. That type must
                 // live in this assembly and have a parameterless constructor.
-                CalibrateModule info_module = e.Document.Tag is CalibrateModule ? (CalibrateModule)e.Document.Tag : Activator.CreateInstance(Assembly.GetExecutingAssembly().GetType(e.Document.ControlTypeName)) as CalibrateModule;
-                info_module.Show(DrawingBoard);
-                e.Document.Tag = info_module;
-                e.Control = info_module;
+                CalibrateModule calibrateModule = e.Document.Tag is CalibrateModule ? (CalibrateModule)e.Document.Tag : Activator.CreateInstance(Assembly.GetExecutingAssembly().GetType(e.Document.ControlTypeName)) as CalibrateModule;
+                calibrateModule.Show(DrawingBoard);
+                e.Document.Tag = calibrateModule;
+                e.Control = calibrateModule;
                 return;
             }
             BaseModule module = e.Document.Tag is BaseModule ? (BaseModule)e.Document.Tag : Activator.CreateInstance(Assembly.GetExecutingAssembly().GetType(e.Document.ControlTypeName)) as BaseModule;
@@ -512,7 +511,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             {
                 // Measure always opens in line measurement, with its button shown as checked.
                 DrawingBoard.SetDrawingMode(DrawingBoardMode.LineMeasurement);
-                foreach (DevExpress.XtraBars.Docking2010.WindowsUIButton item in ((DevExpress.XtraBars.Docking2010.Views.WindowsUI.BaseContentContainer)stepsGroup).Buttons)
+                foreach (DevExpress.XtraBars.Docking2010.WindowsUIButton item in stepsGroup.Buttons)
                 {
                     if ((string)item.Tag == "LineMeasurement")
                     {
@@ -593,7 +592,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         /// </summary>
         private void ResetCheckedButtons(string excludingBtn)
         {
-            foreach (DevExpress.XtraBars.Docking2010.WindowsUIButton item in ((DevExpress.XtraBars.Docking2010.Views.WindowsUI.BaseContentContainer)stepsGroup).Buttons)
+            foreach (DevExpress.XtraBars.Docking2010.WindowsUIButton item in stepsGroup.Buttons)
             {
                 if (excludingBtn != (string)item.Tag && (string)item.Tag != "ShowMapControls" && (string)item.Tag != "ShowMapScale" && (string)item.Tag != "MapAutocalibrate" && (string)item.Tag != "ShowSearchBox")
                 {
@@ -672,11 +671,11 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                 case "VideoBackButton":
                     // The video buttons switch their enabled states as a small state machine:
                     // idle, recording or playing. Only Stop is enabled while recording or playing.
-                    DirectVideoModule VideoBackControl = (DirectVideoModule)((DevExpress.XtraBars.Docking2010.Views.BaseDocument)DirectVideoControl).Control;
+                    DirectVideoModule VideoBackControl = (DirectVideoModule)DirectVideoControl.Control;
                     VideoBackControl.BackVideo();
                     break;
                 case "VideoRecButton":
-                    DirectVideoModule dvm = (DirectVideoModule)((DevExpress.XtraBars.Docking2010.Views.BaseDocument)DirectVideoControl).Control;
+                    DirectVideoModule dvm = (DirectVideoModule)DirectVideoControl.Control;
                     dvm.StartVideoRecord();
 
                     WizardButtons.GetButtonByTag(stepsGroup.Buttons, "VideoBackButton").Properties.Enabled = false;
@@ -688,7 +687,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                     IsRecordStarted = true;
                     break;
                 case "VideoStopButton":
-                    DirectVideoModule dvmStop = (DirectVideoModule)((DevExpress.XtraBars.Docking2010.Views.BaseDocument)DirectVideoControl).Control;
+                    DirectVideoModule dvmStop = (DirectVideoModule)DirectVideoControl.Control;
                     // The same Stop button ends either a recording or a playback, depending on
                     // which one was started last.
                     if (IsRecordStarted)
@@ -708,7 +707,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
 
                     break;
                 case "VideoPlayButton":
-                    DirectVideoModule dvmPlay = (DirectVideoModule)((DevExpress.XtraBars.Docking2010.Views.BaseDocument)DirectVideoControl).Control;
+                    DirectVideoModule dvmPlay = (DirectVideoModule)DirectVideoControl.Control;
                     dvmPlay.PlayVideoCommon();
 
                     WizardButtons.GetButtonByTag(stepsGroup.Buttons, "VideoBackButton").Properties.Enabled = false;
@@ -718,7 +717,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                     WizardButtons.GetButtonByTag(stepsGroup.Buttons, "VideoForwardButton").Properties.Enabled = false;
                     break;
                 case "VideoForwardButton":
-                    DirectVideoModule VideoForwardControl = (DirectVideoModule)((DevExpress.XtraBars.Docking2010.Views.BaseDocument)DirectVideoControl).Control;
+                    DirectVideoModule VideoForwardControl = (DirectVideoModule)DirectVideoControl.Control;
                     VideoForwardControl.ForwardVideo();
                     break;
                 default:
@@ -859,13 +858,13 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
 
                 int zoom = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).ZoomVariable;
                 decimal lat = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).LatValue;
-                bool webviewOpened = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).StreetviewOpened;
+                bool streetviewOpened = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).StreetviewOpened;
                 bool automaticCalibration = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).AutomaticCalibration;
                 int tilt = (windowsUIView1.ActiveDocument.Control as GoogleMapModule).Tilt;
                 // Automatic calibration runs only for a flat top-down view: no street view, tilt
                 // not 45, and zoom between 4 and 20 inclusive. When it applies, Adjust and Scale
                 // are skipped and the calibrated image opens straight in Measure.
-                if (!webviewOpened && tilt != 45)
+                if (!streetviewOpened && tilt != 45)
                 {
                     if (automaticCalibration && zoom > 3 && zoom < 21)
                     {
