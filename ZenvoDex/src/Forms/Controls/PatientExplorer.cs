@@ -941,12 +941,12 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
         item.RulerColor = ruler.FigureColor;
         item.RulerWidth = ruler.FigureLineWidth;
 
-        List<Point> sortedPoints = ruler.FigurePoints.ToList();
+        List<Point> points = ruler.FigurePoints.ToList();
 
-        int x1 = sortedPoints[0].X;
-        int y1 = sortedPoints[0].Y;
-        int y2 = sortedPoints[1].Y - sortedPoints[0].Y;
-        int x2 = sortedPoints[1].X - sortedPoints[0].X;
+        int x1 = points[0].X;
+        int y1 = points[0].Y;
+        int y2 = points[1].Y - points[0].Y;
+        int x2 = points[1].X - points[0].X;
 
         System.Diagnostics.Debug.WriteLine("{0},{1} : {2},{3}", x1, y1, y2, x2);
 
