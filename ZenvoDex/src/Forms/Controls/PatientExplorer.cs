@@ -945,10 +945,10 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
 
         int x1 = points[0].X;
         int y1 = points[0].Y;
-        int y2 = points[1].Y - points[0].Y;
-        int x2 = points[1].X - points[0].X;
+        int dy = points[1].Y - points[0].Y;
+        int dx = points[1].X - points[0].X;
 
-        System.Diagnostics.Debug.WriteLine("{0},{1} : {2},{3}", x1, y1, y2, x2);
+        System.Diagnostics.Debug.WriteLine("{0},{1} : {2},{3}", x1, y1, dy, dx);
 
         // Store the ruler endpoints as fractions of the image size so the ruler can be rebuilt on
         // images of another resolution. Example: on an 800x600 image, points (200,150) and
@@ -960,8 +960,8 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
         // The second point is stored as the first factor plus the relative offset, so the pair
         // still describes absolute positions. Example: x1 = 200, dx = 400, width 800 gives 0.25 +
         // 0.5 = 0.75.
-        item.SecondXFactor = (double)x2 / image.Width + item.FirstXFactor;
-        item.SecondYFactor = (double)y2 / image.Height + item.FirstYFactor;
+        item.SecondXFactor = (double)dx / image.Width + item.FirstXFactor;
+        item.SecondYFactor = (double)dy / image.Height + item.FirstYFactor;
 
         item.Save();
 
