@@ -1204,19 +1204,19 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
 
             // Set to true when the new name already exists on an image that holds a same-named
             // measurement. In that case the rename is refused.
-            bool unique = false;
+            bool nameTaken = false;
 
             foreach (QMeasurement measurement in measurements)
             {
               if (measurement.Image.Measurements.Count(delegate(QMeasurement fig) { return fig.Name == figureName; }) > 0
                 && measurement.Name != figureName)
               {
-                unique = true;
+                nameTaken = true;
                 break;
               }
             }
 
-            if (unique)
+            if (nameTaken)
             {
               e.Valid = false;
               e.ErrorText = LanguageStrings.Validate_UniqueName;
