@@ -147,7 +147,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return user.CloseLineAutomaticly;
         }
 
-        public static void SetCloseLineAutomaticly(Boolean Bool)
+        public static void SetCloseLineAutomaticly(Boolean closeLineAutomaticly)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -156,7 +156,7 @@ namespace Calsaria.Quantify.WinUI.Application
                 if (user == null)
                     return;
 
-                user.CloseLineAutomaticly = Bool;
+                user.CloseLineAutomaticly = closeLineAutomaticly;
                 user.Save();
                 unitOfWork.CommitChanges();
             }
@@ -193,7 +193,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// The path is stored as given, without checking that it exists. An empty value makes
         /// GetLastPath fall back to the Pictures folder.
         /// </summary>
-        public static void SetLastPath(String String)
+        public static void SetLastPath(String path)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -201,7 +201,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.LastPath = String;
+                    user.LastPath = path;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -238,7 +238,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// <summary>
         /// The mode is stored without checking it. An empty value reads back as "Select".
         /// </summary>
-        public static void SetLastDrawingBoardMode(String String)
+        public static void SetLastDrawingBoardMode(String mode)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -246,7 +246,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.LastDrawingBoardMode = String;
+                    user.LastDrawingBoardMode = mode;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -340,7 +340,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// <summary>
         /// A colour whose ARGB value is 0 is stored but is treated as unset by the getter.
         /// </summary>
-        public static void SetDrawingLineColour(System.Drawing.Color Color)
+        public static void SetDrawingLineColour(System.Drawing.Color colour)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -348,7 +348,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.DrawingLineColour = Color.ToArgb();
+                    user.DrawingLineColour = colour.ToArgb();
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -386,7 +386,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// Accepts any value, including 0 or negative. Such a value is replaced by 1 on the next
         /// read.
         /// </summary>
-        public static void SetUnitValue(Decimal Decimal)
+        public static void SetUnitValue(Decimal unitValue)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -394,7 +394,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.UnitValue = Decimal;
+                    user.UnitValue = unitValue;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -431,7 +431,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// The value is stored unchecked. A value of 0 or less turns back into 3 on the next
         /// GetUnit.
         /// </summary>
-        public static void SetUnit(int Int)
+        public static void SetUnit(int unit)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -439,7 +439,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.Unit = Int;
+                    user.Unit = unit;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -477,7 +477,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// <summary>
         /// A value of 0 is stored but reads back as 15, because GetMaxPoints treats 0 as unset.
         /// </summary>
-        public static void SetMaxPoints(int Int)
+        public static void SetMaxPoints(int maxPoints)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -485,7 +485,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.MaxPoints = Int;
+                    user.MaxPoints = maxPoints;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -523,7 +523,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// <summary>
         /// A value of 0 is stored but reads back as 15, because GetTolerance treats 0 as unset.
         /// </summary>
-        public static void SetTolerance(int Int)
+        public static void SetTolerance(int tolerance)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -531,7 +531,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.Tolerance = Int;
+                    user.Tolerance = tolerance;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -555,7 +555,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return user.ShowResultBoxes;
         }
 
-        public static void SetShowResultBoxes(Boolean Bool)
+        public static void SetShowResultBoxes(Boolean show)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -563,7 +563,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.ShowResultBoxes = Bool;
+                    user.ShowResultBoxes = show;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -587,7 +587,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return user.FixedCalibration;
         }
 
-        public static void SetFixedCalibration(Boolean Bool)
+        public static void SetFixedCalibration(Boolean fixedCalibration)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -595,7 +595,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.FixedCalibration = Bool;
+                    user.FixedCalibration = fixedCalibration;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -632,7 +632,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// A length of 0 is stored but reads back as 5, because GetCalibrationLenght treats 0 as
         /// unset.
         /// </summary>
-        public static void SetCalibrationLenght(double Double)
+        public static void SetCalibrationLenght(double length)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -640,7 +640,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.CalibrationLenght = Double;
+                    user.CalibrationLenght = length;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -667,7 +667,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return 0;
         }
 
-        public static void SetFirstXFactor(double Double)
+        public static void SetFirstXFactor(double factor)
         {
             QUser user = null;
             using (var unitOfWork = new UnitOfWork())
@@ -676,7 +676,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
             if (user != null)
             {
-                user.FirstXFactor = Double;
+                user.FirstXFactor = factor;
                 user.Save();
                 unitOfWork.CommitChanges();
             }
@@ -699,7 +699,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return 0;
         }
 
-        public static void SetSecondXFactor(double Double)
+        public static void SetSecondXFactor(double factor)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -707,7 +707,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.SecondXFactor = Double;
+                    user.SecondXFactor = factor;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -730,7 +730,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return 0;
         }
 
-        public static void SetFirstYFactor(double Double)
+        public static void SetFirstYFactor(double factor)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -738,7 +738,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.FirstYFactor = Double;
+                    user.FirstYFactor = factor;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -761,7 +761,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return 0;
         }
 
-        public static void SetSecondYFactor(double Double)
+        public static void SetSecondYFactor(double factor)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -769,7 +769,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.SecondYFactor = Double;
+                    user.SecondYFactor = factor;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -795,7 +795,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return 0;
         }
 
-        public static void SetCalibrationLevel(Int32 Int)
+        public static void SetCalibrationLevel(Int32 level)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -803,7 +803,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.CalibrationLevel = Int;
+                    user.CalibrationLevel = level;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -818,7 +818,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return false;
         }
 
-        public static void SetShowFileAssociationDialog(Boolean Bool)
+        public static void SetShowFileAssociationDialog(Boolean show)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -826,7 +826,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.ShowFileAssociationDialog = Bool;
+                    user.ShowFileAssociationDialog = show;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -864,7 +864,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// <summary>
         /// A size of 0 is stored but reads back as 5, because GetMaxSize treats 0 as unset.
         /// </summary>
-        public static void SetMaxSize(int Int)
+        public static void SetMaxSize(int maxSize)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -872,7 +872,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.MaxSize = Int;
+                    user.MaxSize = maxSize;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -896,7 +896,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return user.AutoCalibration;
         }
 
-        public static void SetAutoCalibration(Boolean Bool)
+        public static void SetAutoCalibration(Boolean autoCalibration)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -904,7 +904,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.AutoCalibration = Bool;
+                    user.AutoCalibration = autoCalibration;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -943,7 +943,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// A value of 0 is stored but reads back as 1, because GetAutoCalibrationValue treats 0 as
         /// unset.
         /// </summary>
-        public static void SetAutoCalibrationValue(decimal Decimal)
+        public static void SetAutoCalibrationValue(decimal autoCalibrationValue)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -951,7 +951,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.AutoCalibrationValue = Decimal;
+                    user.AutoCalibrationValue = autoCalibrationValue;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -975,7 +975,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return user.ManualCalibration;
         }
 
-        public static void SetManualCalibration(Boolean Bool)
+        public static void SetManualCalibration(Boolean manualCalibration)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -983,7 +983,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.ManualCalibration = Bool;
+                    user.ManualCalibration = manualCalibration;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -1007,7 +1007,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return user.ShowNewVersionForm;
         }
 
-        public static void SetShowNewVersionForm(Boolean Bool)
+        public static void SetShowNewVersionForm(Boolean show)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -1015,7 +1015,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.ShowNewVersionForm = Bool;
+                    user.ShowNewVersionForm = show;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -1054,7 +1054,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// A value that is empty or a single space is stored but reads back as the default stamp
         /// text.
         /// </summary>
-        public static void SetStampText(String String)
+        public static void SetStampText(String text)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -1062,7 +1062,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.StampText = String;
+                    user.StampText = text;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -1100,7 +1100,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// <summary>
         /// A colour whose ARGB value is 0 is stored but reads back as LightGray.
         /// </summary>
-        public static void SetStampColor(Color Color)
+        public static void SetStampColor(Color color)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -1108,7 +1108,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.StampColor = Color.ToArgb();
+                    user.StampColor = color.ToArgb();
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -1147,7 +1147,7 @@ namespace Calsaria.Quantify.WinUI.Application
         /// The text is stored unchecked, and GetStampFont returns it as it is. Keep the same "name,
         /// sizept" form as the default so that readers can parse it.
         /// </summary>
-        public static void SetStampFont(String String)
+        public static void SetStampFont(String font)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -1155,7 +1155,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.StampFont = String;
+                    user.StampFont = font;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -1179,7 +1179,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return user.StampCurrent;
         }
 
-        public static void SetStampCurrent(Boolean Bool)
+        public static void SetStampCurrent(Boolean stampCurrent)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -1187,7 +1187,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.StampCurrent = Bool;
+                    user.StampCurrent = stampCurrent;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
@@ -1211,7 +1211,7 @@ namespace Calsaria.Quantify.WinUI.Application
             return user.StampAll;
         }
 
-        public static void SetStampAll(Boolean Bool)
+        public static void SetStampAll(Boolean stampAll)
         {
             using (var unitOfWork = new UnitOfWork())
             {
@@ -1219,7 +1219,7 @@ namespace Calsaria.Quantify.WinUI.Application
 
                 if (user != null)
                 {
-                    user.StampAll = Bool;
+                    user.StampAll = stampAll;
                     user.Save();
                     unitOfWork.CommitChanges();
                 }
