@@ -68,7 +68,7 @@ namespace Calsaria.Quantify.WinUI.Application
                     newUser.Language = "English";
                     // These match the defaults that GetUnit and GetUnitValue fall back to, 3 and
                     // 1, so a new user reads the same values as a repaired one.
-                    newUser.Unit = 3;
+                    newUser.Unit = (int)Unit.Centimeters;
                     newUser.UnitValue = 1;
                     unitOfWork.CommitChanges();
                 }
@@ -412,15 +412,15 @@ namespace Calsaria.Quantify.WinUI.Application
                 var user = unitOfWork.Query<QUser>().Where(c => c.LicenseCode != "").FirstOrDefault();
 
                 if (user == null)
-                    return 3;
+                    return (int)Unit.Centimeters;
 
                 if (user.Unit <= 0)
                 {
-                    user.Unit = 3;
+                    user.Unit = (int)Unit.Centimeters;
 
                     user.Save();
 
-                    return 3;
+                    return (int)Unit.Centimeters;
                 }
 
                 return user.Unit;
