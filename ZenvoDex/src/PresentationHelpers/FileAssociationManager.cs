@@ -75,9 +75,8 @@ namespace Calsaria.Quantify.WinUI.Presentations.PresentationHelpers
             get
             {
                 List<string> extlist = new List<string>();
-                RegistryKey regKey = Registry.ClassesRoot;
                 
-                string[] subKeyNames = regKey.GetSubKeyNames();
+                string[] subKeyNames = Registry.ClassesRoot.GetSubKeyNames();
                 foreach (string subKeyName in subKeyNames)
                 {
                     if (subKeyName.StartsWith(".") && IsImageExtension(subKeyName))
@@ -98,9 +97,8 @@ namespace Calsaria.Quantify.WinUI.Presentations.PresentationHelpers
             get
             {
                 List<string> extlist = new List<string>();
-                List<string> imgextlist = ImageExtensionList;
 
-                foreach (string ext in imgextlist)
+                foreach (string ext in ImageExtensionList)
                 {
                     string progId = ProgIdPrefix + ext;
                     // Only checks that the key exists. The key is disposed straight away.

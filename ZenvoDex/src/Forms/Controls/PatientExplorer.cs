@@ -1320,9 +1320,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
 
     private void UxImagesGrid_ValidatingEditor(object sender, BaseContainerValidateEditorEventArgs e)
     {
-      string fieldName = UxImagesGrid.FocusedColumn.FieldName;
-
-      switch (fieldName)
+      switch (UxImagesGrid.FocusedColumn.FieldName)
       {
         case "Description":
           if (e.Value != null)
