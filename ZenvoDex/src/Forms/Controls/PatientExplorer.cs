@@ -941,14 +941,14 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
         item.RulerColor = ruler.FigureColor;
         item.RulerWidth = ruler.FigureLineWidth;
 
-        List<Point> sortedPoints = ruler.FigurePoints.ToList();
+        List<Point> points = ruler.FigurePoints.ToList();
 
-        int x1 = sortedPoints[0].X;
-        int y1 = sortedPoints[0].Y;
-        int y2 = sortedPoints[1].Y - sortedPoints[0].Y;
-        int x2 = sortedPoints[1].X - sortedPoints[0].X;
+        int x1 = points[0].X;
+        int y1 = points[0].Y;
+        int dy = points[1].Y - points[0].Y;
+        int dx = points[1].X - points[0].X;
 
-        System.Diagnostics.Debug.WriteLine("{0},{1} : {2},{3}", x1, y1, y2, x2);
+        System.Diagnostics.Debug.WriteLine("{0},{1} : {2},{3}", x1, y1, dy, dx);
 
         // Store the ruler endpoints as fractions of the image size so the ruler can be rebuilt on
         // images of another resolution. Example: on an 800x600 image, points (200,150) and
@@ -960,8 +960,8 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
         // The second point is stored as the first factor plus the relative offset, so the pair
         // still describes absolute positions. Example: x1 = 200, dx = 400, width 800 gives 0.25 +
         // 0.5 = 0.75.
-        item.SecondXFactor = (double)x2 / image.Width + item.FirstXFactor;
-        item.SecondYFactor = (double)y2 / image.Height + item.FirstYFactor;
+        item.SecondXFactor = (double)dx / image.Width + item.FirstXFactor;
+        item.SecondYFactor = (double)dy / image.Height + item.FirstYFactor;
 
         item.Save();
 
@@ -1204,19 +1204,19 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
 
             // Set to true when the new name already exists on an image that holds a same-named
             // measurement. In that case the rename is refused.
-            bool unique = false;
+            bool nameTaken = false;
 
             foreach (QMeasurement measurement in measurements)
             {
               if (measurement.Image.Measurements.Count(delegate(QMeasurement fig) { return fig.Name == figureName; }) > 0
                 && measurement.Name != figureName)
               {
-                unique = true;
+                nameTaken = true;
                 break;
               }
             }
 
-            if (unique)
+            if (nameTaken)
             {
               e.Valid = false;
               e.ErrorText = LanguageStrings.Validate_UniqueName;
@@ -1320,9 +1320,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
 
     private void UxImagesGrid_ValidatingEditor(object sender, BaseContainerValidateEditorEventArgs e)
     {
-      string fieldName = UxImagesGrid.FocusedColumn.FieldName;
-
-      switch (fieldName)
+      switch (UxImagesGrid.FocusedColumn.FieldName)
       {
         case "Description":
           if (e.Value != null)
