@@ -212,10 +212,10 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
                 using (Graphics gf = Graphics.FromImage(bmp))
                 {
                     Point sourcePoint = new Point(0, 0);
-                    Point sourcePointww = chromeBrowser.PointToScreen(sourcePoint);
+                    Point sourceScreenPoint = chromeBrowser.PointToScreen(sourcePoint);
                     Point destinationPoint = new Point(0, 0);
                     Size blockRegionSize = chromeBrowser.Size;
-                    gf.CopyFromScreen(sourcePointww, destinationPoint, blockRegionSize);
+                    gf.CopyFromScreen(sourceScreenPoint, destinationPoint, blockRegionSize);
                 }
 
                 string folder = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "ZenvoDexApp");
