@@ -171,8 +171,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         {
             System.Threading.Tasks.Task<CefSharp.JavascriptResponse> task =
                  chromeBrowser.EvaluateScriptAsync("GetCurrentZoomLevel()");
-            var response = task.Result;
-            return response;
+            return task.Result;
 
             
         }
@@ -181,8 +180,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         {
             System.Threading.Tasks.Task<CefSharp.JavascriptResponse> task =
                  chromeBrowser.EvaluateScriptAsync("GetCurrentLatValue()");
-            var response = task.Result;
-            return response;
+            return task.Result;
 
         }
 
@@ -190,8 +188,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         {
             System.Threading.Tasks.Task<CefSharp.JavascriptResponse> task =
                  chromeBrowser.EvaluateScriptAsync("GetStreetviewOpened()");
-            var response = task.Result;
-            return response;
+            return task.Result;
            
         }
 
@@ -199,8 +196,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         {
             System.Threading.Tasks.Task<CefSharp.JavascriptResponse> task =
                  chromeBrowser.EvaluateScriptAsync("GetTilt()");
-            var response = task.Result;
-            return response;
+            return task.Result;
         }
 
         private void SaveMap()
