@@ -25,7 +25,7 @@ namespace Calsaria.Quantify.Framework
 			string lastName,
 			string title,
 			string companyName,
-			string addressTextEdit,
+			string address,
 			string state,
 			string country,
 			string phone,
@@ -37,7 +37,7 @@ namespace Calsaria.Quantify.Framework
 			m_LastName = lastName;
 			m_Title = title;
 			m_CompanyName = companyName;
-			m_Address = addressTextEdit;
+			m_Address = address;
 			m_State = state;
 			m_Country = country;
 			m_Phone = phone;
