@@ -38,8 +38,7 @@ namespace Quantify.Framework.CalculateHelpers
 
         public Point ExtreemePointUP()
         {
-            Point extremePointUp = new Point();
-            return extremePointUp;
+            return new Point();
         }
 
         /// <summary>

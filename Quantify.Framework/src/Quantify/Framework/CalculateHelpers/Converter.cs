@@ -17,10 +17,9 @@ namespace Quantify.Framework.CalculateHelpers
        /// </summary>
        public static double ConvertLengthToMeasureUnit(Unit units, double dpi, double objectLenght)
         {
-            double objectLengthInPixels = objectLenght;
             if (dpi == 0)
                 throw new ArgumentException("Parameter dpi musn't be 0.0", "dpi");
-            double objektoDydisCalibruotSistemoj = objectLengthInPixels / dpi;
+            double objektoDydisCalibruotSistemoj = objectLenght / dpi;
             double dydis = 0;
             switch (units)
             {
@@ -70,10 +69,9 @@ namespace Quantify.Framework.CalculateHelpers
         /// </summary>
         public static double ConvertAreaToMeasureUnit(Unit units, double dpi, double objectArea)
         {
-           double objectAreaInPixels = objectArea;
             if (dpi == 0)
                 throw new ArgumentException("Parameter dpi musn't be 0.0", "dpi");
-            double objektoDydisCalibruotSistemoj = objectAreaInPixels / (dpi * dpi);
+            double objektoDydisCalibruotSistemoj = objectArea / (dpi * dpi);
             double dydis = 0;
             switch (units)
             {

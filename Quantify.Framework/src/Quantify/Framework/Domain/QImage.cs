@@ -146,8 +146,7 @@ namespace Quantify.Framework.Domain
                 SetDelayedPropertyValue<byte[]>("ImageWithResultsData", value);
                 // The thumbnail is rebuilt on every set; if the bytes cannot be decoded it becomes
                 // null.
-                byte[] thumbnail = CreateThumbnail(value, ImageWithResultsSize);
-                ThumbnailImage = thumbnail;
+                ThumbnailImage = CreateThumbnail(value, ImageWithResultsSize);
             }
         }
 
