@@ -54,7 +54,7 @@ namespace Calsaria.Quantify.Framework
         /// Held as the string "0", not a number.
         /// </summary>
         private string m_Setting = "0";
-        private int m_CalibrationLevel = 1;
+        private int m_CalibrationLevel = (int)ProjectExplorerLevel.Workspace;
         private bool m_ShowFileAssociationDialog = true;
         private int m_MaxSize = 5;
 		/// <summary>

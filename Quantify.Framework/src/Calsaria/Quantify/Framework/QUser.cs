@@ -98,7 +98,7 @@ namespace Calsaria.Quantify.Framework
 		private double m_SecondXFactor = 1;
 		private double m_FirstYFactor;
 		private double m_SecondYFactor = 1;
-		private int m_CalibrationLevel = 1;
+		private int m_CalibrationLevel = (int)ProjectExplorerLevel.Workspace;
 		private bool m_ShowFileAssociationDialog = true;
 		private int m_MaxSize;
 		private string m_FormatString = "2";
