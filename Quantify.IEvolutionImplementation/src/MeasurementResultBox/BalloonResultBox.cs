@@ -86,12 +86,12 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
         /// <summary>
         /// text al internos del globo
         /// </summary>
-        protected override void SetText(Unit unit, double scale, int formatString)
+        protected override void SetText(Unit unit, double scale, int decimals)
         {
 
             // The precision becomes "F0" plus the digit count. For example, 2 gives "F02", which
             // formats with 2 decimals.
-            string strFormatString = "F0" + formatString.ToString();
+            string strFormatString = "F0" + decimals.ToString();
             m_resultBoxControl.Title = Title;
 
             // Only a closed polyline adds a perimeter line, which matches the taller Height3Lines
