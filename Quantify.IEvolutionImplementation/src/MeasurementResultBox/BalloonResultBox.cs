@@ -440,7 +440,7 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
         private void FindLongestLine()
         {
             m_firstPointIndex = m_secondPointIndex = 0;
-            double maxSqrtDistance = 0;
+            double maxSquaredDistance = 0;
             Point[] points = new Point[0];
             int len = 0;
 
@@ -469,14 +469,14 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
                 Point p1 = points[i];
                 Point p2 = points[(i + 1) % points.Length];
 
-                double sqrtDistance = (p1.X - p2.X) * (p1.X - p2.X) +
+                double squaredDistance = (p1.X - p2.X) * (p1.X - p2.X) +
                        (p1.Y - p2.Y) * (p1.Y - p2.Y);
 
                 // Squared lengths are compared, which keeps the same order as the true lengths.
                 // The strict comparison keeps the first edge on a tie.
-                if (sqrtDistance > maxSqrtDistance)
+                if (squaredDistance > maxSquaredDistance)
                 {
-                    maxSqrtDistance = sqrtDistance;
+                    maxSquaredDistance = squaredDistance;
                     m_firstPointIndex = i;
                     m_secondPointIndex = (i + 1) % points.Length;
                 }
