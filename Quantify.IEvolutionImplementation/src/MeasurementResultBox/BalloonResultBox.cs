@@ -532,23 +532,23 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
                 // example, 5 px at ZoomX 200 adds 2.5: the shape moves 2 and 0.5 carries over.
                 m_PolyLineYDeposition += (float)(((e.Y - m_Y) * 100) / m_ieViewer.ZoomY);
 
-                int intIntegerValue = 0;
-                int intFractionalValue = 0;
+                int xShift = 0;
+                int yShift = 0;
                 // Truncation is toward zero, so -2.5 moves by -2 and keeps -0.5. The X and Y
                 // remainders stay below 1 in magnitude after each step.
                 if (Math.Abs(m_PolyLineXDeposition) >= 1 || Math.Abs(m_PolyLineYDeposition) >= 1)
                 {
-                    intIntegerValue = (int)Math.Abs(m_PolyLineXDeposition);
-                    intFractionalValue = (int)Math.Abs(m_PolyLineYDeposition);
+                    xShift = (int)Math.Abs(m_PolyLineXDeposition);
+                    yShift = (int)Math.Abs(m_PolyLineYDeposition);
 
-                    if (m_PolyLineXDeposition < 0) intIntegerValue = intIntegerValue * -1;
-                    if (m_PolyLineYDeposition < 0) intFractionalValue = intFractionalValue * -1;
+                    if (m_PolyLineXDeposition < 0) xShift = xShift * -1;
+                    if (m_PolyLineYDeposition < 0) yShift = yShift * -1;
 
-                    m_PolyLineXDeposition = (float)(m_PolyLineXDeposition - intIntegerValue);
-                    m_PolyLineYDeposition = (float)(m_PolyLineYDeposition - intFractionalValue);
+                    m_PolyLineXDeposition = (float)(m_PolyLineXDeposition - xShift);
+                    m_PolyLineYDeposition = (float)(m_PolyLineYDeposition - yShift);
 
-                    m_ieObject.Left = m_ieObject.Left + intIntegerValue;
-                    m_ieObject.Top = m_ieObject.Top + intFractionalValue;
+                    m_ieObject.Left = m_ieObject.Left + xShift;
+                    m_ieObject.Top = m_ieObject.Top + yShift;
                 }
             }
         }
