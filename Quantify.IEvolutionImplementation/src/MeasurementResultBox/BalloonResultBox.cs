@@ -196,42 +196,42 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
         {
             // A separate control is sized and positioned for export, so the on-screen balloon
             // keeps its size and place.
-            var m_ResultBoxControl = new BalloonResultBoxControl(this);
+            var imageControl = new BalloonResultBoxControl(this);
 
             if ((double)width / height >
                 (double)width / height)
             {
-                m_ResultBoxControl.Height = (int)(m_resultBoxControl.Height / zoom * height / height);
-                m_ResultBoxControl.Width = (int)(m_ResultBoxControl.Height * (m_resultBoxControl.Width / zoom) / (m_resultBoxControl.Height / zoom));
+                imageControl.Height = (int)(m_resultBoxControl.Height / zoom * height / height);
+                imageControl.Width = (int)(imageControl.Height * (m_resultBoxControl.Width / zoom) / (m_resultBoxControl.Height / zoom));
             }
             else
             {
-                m_ResultBoxControl.Width = (int)(m_resultBoxControl.Width / zoom * width / width);
-                m_ResultBoxControl.Height = (int)(m_ResultBoxControl.Width * (m_resultBoxControl.Height / zoom) / (m_resultBoxControl.Width / zoom));
+                imageControl.Width = (int)(m_resultBoxControl.Width / zoom * width / width);
+                imageControl.Height = (int)(imageControl.Width * (m_resultBoxControl.Height / zoom) / (m_resultBoxControl.Width / zoom));
             }
             
          
             // A balloon smaller than 4 px on either side is not drawn.
-            if (m_ResultBoxControl.Height < 4 || m_ResultBoxControl.Width < 4)
+            if (imageControl.Height < 4 || imageControl.Width < 4)
             {
-                m_ResultBoxControl.Dispose();
+                imageControl.Dispose();
                 return;
             }
 
-            m_ResultBoxControl.Title = m_resultBoxControl.Title;
-            m_ResultBoxControl.Text = m_resultBoxControl.Text;
+            imageControl.Title = m_resultBoxControl.Title;
+            imageControl.Text = m_resultBoxControl.Text;
 
             if (Location != null)
             {
-                SetPosition(m_ResultBoxControl, (Point)Location);
+                SetPosition(imageControl, (Point)Location);
             }
             else
             {
-                SetPosition(m_ResultBoxControl, true);
+                SetPosition(imageControl, true);
             }
 
-            m_ResultBoxControl.Draw(image, m_ResultBoxControl.Location);
-            m_ResultBoxControl.Dispose();
+            imageControl.Draw(image, imageControl.Location);
+            imageControl.Dispose();
         }
         #endregion
 
