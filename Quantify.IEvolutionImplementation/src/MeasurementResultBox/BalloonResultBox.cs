@@ -544,8 +544,8 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
                     if (m_PolyLineXDeposition < 0) xShift = xShift * -1;
                     if (m_PolyLineYDeposition < 0) yShift = yShift * -1;
 
-                    m_PolyLineXDeposition = (float)(m_PolyLineXDeposition - xShift);
-                    m_PolyLineYDeposition = (float)(m_PolyLineYDeposition - yShift);
+                    m_PolyLineXDeposition = m_PolyLineXDeposition - xShift;
+                    m_PolyLineYDeposition = m_PolyLineYDeposition - yShift;
 
                     m_ieObject.Left = m_ieObject.Left + xShift;
                     m_ieObject.Top = m_ieObject.Top + yShift;
