@@ -171,7 +171,7 @@ namespace Quantify.IEvolutionImplementation
             CalibrationProperties calibration = new CalibrationProperties();
             if (calibration.ReadFromBytes(data.Take(calibration.Size).ToArray()))
             {
-                m_CalibrationUnit = (Unit)(int)calibration.CalibrationMeasureUnit;
+                m_CalibrationUnit = (Unit)calibration.CalibrationMeasureUnit;
                 m_Calibration.CalibrationMeasureUnit = calibration.CalibrationMeasureUnit;
                 m_Calibration.CalibrationLenght = calibration.CalibrationLenght;
             }

@@ -148,7 +148,7 @@ namespace Quantify.IEvolutionImplementation
                 ChangeCalibration(() =>
                 {
                     m_CalibrationUnit = value;
-                    m_Calibration.CalibrationMeasureUnit = (IEMeasureUnits)(int)value;
+                    m_Calibration.CalibrationMeasureUnit = (IEMeasureUnits)value;
                 });
                 SaveCalibrationUndo();
             }
@@ -295,7 +295,7 @@ namespace Quantify.IEvolutionImplementation
 
         public void Initialize()
         {
-            m_Calibration.CalibrationMeasureUnit = (IEMeasureUnits)(int)m_CalibrationUnit;
+            m_Calibration.CalibrationMeasureUnit = (IEMeasureUnits)m_CalibrationUnit;
             m_Viewer.LayerOptions.AllowMultiSelect = true;
             m_Viewer.MouseInteract.Scroll = true;
             InitializeAnnotations();
@@ -651,7 +651,7 @@ namespace Quantify.IEvolutionImplementation
             ChangeCalibration(() =>
             {
                 m_CalibrationUnit = ruler.Unit;
-                m_Calibration.CalibrationMeasureUnit = (IEMeasureUnits)(int)ruler.Unit;
+                m_Calibration.CalibrationMeasureUnit = (IEMeasureUnits)ruler.Unit;
                 m_Calibration.CalibrationLenght = ruler.Length;
                 AddObject(obj, string.IsNullOrEmpty(ruler.Name) ? RulerName : ruler.Name, style);
             });
