@@ -69,15 +69,15 @@ namespace Quantify.IEvolutionImplementation.MeasurmentResultBox
             // The image fills the viewer height when the viewer is wider than the image in
             // proportion, so the label is scaled by height; otherwise it is scaled by width. The
             // other side keeps the 120:60 ratio.
-            if ((double)viewerRect.Width / (double)m_ieViewer.ClientRectangle.Height > (double)ieWidth / (double)ieHeight)
+            if ((double)viewerRect.Width / m_ieViewer.ClientRectangle.Height > (double)ieWidth / ieHeight)
             {
-                resultBox.Height = (int)((double)m_resultBoxControl.Height * (double)m_ieViewer.Image.Height / (double)m_ieViewer.Height);
-                resultBox.Width = (int)((double)resultBox.Height * (double)m_resultBoxControl.Width / (double)m_resultBoxControl.Height);
+                resultBox.Height = (int)((double)m_resultBoxControl.Height * m_ieViewer.Image.Height / m_ieViewer.Height);
+                resultBox.Width = (int)((double)resultBox.Height * m_resultBoxControl.Width / m_resultBoxControl.Height);
             }
             else
             {
-                resultBox.Width = (int)((double)m_resultBoxControl.Width * (double)m_ieViewer.Image.Width / (double)m_ieViewer.Width);
-                resultBox.Height = (int)((double)resultBox.Width * (double)m_resultBoxControl.Height / (double)m_resultBoxControl.Width);
+                resultBox.Width = (int)((double)m_resultBoxControl.Width * m_ieViewer.Image.Width / m_ieViewer.Width);
+                resultBox.Height = (int)((double)resultBox.Width * m_resultBoxControl.Height / m_resultBoxControl.Width);
             }
 
             // Labels under 4 pixels are skipped, since the font size, height divided by 4, would
@@ -179,8 +179,8 @@ namespace Quantify.IEvolutionImplementation.MeasurmentResultBox
 
             for (int i = 0; i < max; i++)
             {
-                Point p1 = (Point)points[i];
-                Point p2 = (Point)points[(i + 1) % points.Length];
+                Point p1 = points[i];
+                Point p2 = points[(i + 1) % points.Length];
 
                 // Squared lengths are compared, which keeps the same order without a square root.
                 // With zero-length segments only, both indices stay 0.
