@@ -242,19 +242,19 @@ namespace Quantify.IEvolutionImplementation.MeasurmentResultBox
                 {
                     // Only whole pixels are applied to the object, truncated toward zero, and the
                     // remainder is carried forward to the next move.
-                    int l = (int)Math.Abs(m_PolyLineXDeposition);
-                    int c = (int)Math.Abs(m_PolyLineYDeposition);
+                    int xShift = (int)Math.Abs(m_PolyLineXDeposition);
+                    int yShift = (int)Math.Abs(m_PolyLineYDeposition);
 
                     if (m_PolyLineXDeposition < 0)
-                        l *= -1;
+                        xShift *= -1;
                     if (m_PolyLineYDeposition < 0)
-                        c *= -1;
+                        yShift *= -1;
 
-                    m_PolyLineXDeposition -= l;
-                    m_PolyLineYDeposition -= c;
+                    m_PolyLineXDeposition -= xShift;
+                    m_PolyLineYDeposition -= yShift;
 
-                    m_ieObject.Left += l;
-                    m_ieObject.Top += c;
+                    m_ieObject.Left += xShift;
+                    m_ieObject.Top += yShift;
                 }
             }
         }
