@@ -86,12 +86,12 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
         /// <summary>
         /// text al internos del globo
         /// </summary>
-        protected override void SetText(Unit unit, double scale, int formatString)
+        protected override void SetText(Unit unit, double scale, int decimals)
         {
 
             // The precision becomes "F0" plus the digit count. For example, 2 gives "F02", which
             // formats with 2 decimals.
-            string strFormatString = "F0" + formatString.ToString();
+            string strFormatString = "F0" + decimals.ToString();
             m_resultBoxControl.Title = Title;
 
             // Only a closed polyline adds a perimeter line, which matches the taller Height3Lines
@@ -196,42 +196,42 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
         {
             // A separate control is sized and positioned for export, so the on-screen balloon
             // keeps its size and place.
-            var m_ResultBoxControl = new BalloonResultBoxControl(this);
+            var imageControl = new BalloonResultBoxControl(this);
 
             if ((double)width / height >
                 (double)width / height)
             {
-                m_ResultBoxControl.Height = (int)(m_resultBoxControl.Height / zoom * height / height);
-                m_ResultBoxControl.Width = (int)(m_ResultBoxControl.Height * (m_resultBoxControl.Width / zoom) / (m_resultBoxControl.Height / zoom));
+                imageControl.Height = (int)(m_resultBoxControl.Height / zoom * height / height);
+                imageControl.Width = (int)(imageControl.Height * (m_resultBoxControl.Width / zoom) / (m_resultBoxControl.Height / zoom));
             }
             else
             {
-                m_ResultBoxControl.Width = (int)(m_resultBoxControl.Width / zoom * width / width);
-                m_ResultBoxControl.Height = (int)(m_ResultBoxControl.Width * (m_resultBoxControl.Height / zoom) / (m_resultBoxControl.Width / zoom));
+                imageControl.Width = (int)(m_resultBoxControl.Width / zoom * width / width);
+                imageControl.Height = (int)(imageControl.Width * (m_resultBoxControl.Height / zoom) / (m_resultBoxControl.Width / zoom));
             }
             
          
             // A balloon smaller than 4 px on either side is not drawn.
-            if (m_ResultBoxControl.Height < 4 || m_ResultBoxControl.Width < 4)
+            if (imageControl.Height < 4 || imageControl.Width < 4)
             {
-                m_ResultBoxControl.Dispose();
+                imageControl.Dispose();
                 return;
             }
 
-            m_ResultBoxControl.Title = m_resultBoxControl.Title;
-            m_ResultBoxControl.Text = m_resultBoxControl.Text;
+            imageControl.Title = m_resultBoxControl.Title;
+            imageControl.Text = m_resultBoxControl.Text;
 
             if (Location != null)
             {
-                SetPosition(m_ResultBoxControl, (Point)Location);
+                SetPosition(imageControl, (Point)Location);
             }
             else
             {
-                SetPosition(m_ResultBoxControl, true);
+                SetPosition(imageControl, true);
             }
 
-            m_ResultBoxControl.Draw(image, m_ResultBoxControl.Location);
-            m_ResultBoxControl.Dispose();
+            imageControl.Draw(image, imageControl.Location);
+            imageControl.Dispose();
         }
         #endregion
 
@@ -440,7 +440,7 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
         private void FindLongestLine()
         {
             m_firstPointIndex = m_secondPointIndex = 0;
-            double maxSqrtDistance = 0;
+            double maxSquaredDistance = 0;
             Point[] points = new Point[0];
             int len = 0;
 
@@ -469,14 +469,14 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
                 Point p1 = points[i];
                 Point p2 = points[(i + 1) % points.Length];
 
-                double sqrtDistance = (p1.X - p2.X) * (p1.X - p2.X) +
+                double squaredDistance = (p1.X - p2.X) * (p1.X - p2.X) +
                        (p1.Y - p2.Y) * (p1.Y - p2.Y);
 
                 // Squared lengths are compared, which keeps the same order as the true lengths.
                 // The strict comparison keeps the first edge on a tie.
-                if (sqrtDistance > maxSqrtDistance)
+                if (squaredDistance > maxSquaredDistance)
                 {
-                    maxSqrtDistance = sqrtDistance;
+                    maxSquaredDistance = squaredDistance;
                     m_firstPointIndex = i;
                     m_secondPointIndex = (i + 1) % points.Length;
                 }
@@ -532,23 +532,23 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
                 // example, 5 px at ZoomX 200 adds 2.5: the shape moves 2 and 0.5 carries over.
                 m_PolyLineYDeposition += (float)(((e.Y - m_Y) * 100) / m_ieViewer.ZoomY);
 
-                int intIntegerValue = 0;
-                int intFractionalValue = 0;
+                int xShift = 0;
+                int yShift = 0;
                 // Truncation is toward zero, so -2.5 moves by -2 and keeps -0.5. The X and Y
                 // remainders stay below 1 in magnitude after each step.
                 if (Math.Abs(m_PolyLineXDeposition) >= 1 || Math.Abs(m_PolyLineYDeposition) >= 1)
                 {
-                    intIntegerValue = (int)Math.Abs(m_PolyLineXDeposition);
-                    intFractionalValue = (int)Math.Abs(m_PolyLineYDeposition);
+                    xShift = (int)Math.Abs(m_PolyLineXDeposition);
+                    yShift = (int)Math.Abs(m_PolyLineYDeposition);
 
-                    if (m_PolyLineXDeposition < 0) intIntegerValue = intIntegerValue * -1;
-                    if (m_PolyLineYDeposition < 0) intFractionalValue = intFractionalValue * -1;
+                    if (m_PolyLineXDeposition < 0) xShift = xShift * -1;
+                    if (m_PolyLineYDeposition < 0) yShift = yShift * -1;
 
-                    m_PolyLineXDeposition = (float)(m_PolyLineXDeposition - intIntegerValue);
-                    m_PolyLineYDeposition = (float)(m_PolyLineYDeposition - intFractionalValue);
+                    m_PolyLineXDeposition = m_PolyLineXDeposition - xShift;
+                    m_PolyLineYDeposition = m_PolyLineYDeposition - yShift;
 
-                    m_ieObject.Left = m_ieObject.Left + intIntegerValue;
-                    m_ieObject.Top = m_ieObject.Top + intFractionalValue;
+                    m_ieObject.Left = m_ieObject.Left + xShift;
+                    m_ieObject.Top = m_ieObject.Top + yShift;
                 }
             }
         }
