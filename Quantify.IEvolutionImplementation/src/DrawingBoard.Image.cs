@@ -42,7 +42,7 @@ namespace Quantify.IEvolutionImplementation
             m_ImageType = string.IsNullOrEmpty(imageType) ? "png" : imageType.TrimStart('.').ToLowerInvariant();
             m_Unstamped = m_Stamped = null;
             ResetUndo();
-            SetState(DrawingBoardState.ImageLoaded);
+            SetState(DrawingBoardState.Imported);
         }
 
         public void LoadImageAndFigures(byte[] imageBytes, string imageType, IEnumerable<QFigure> figures)
@@ -60,7 +60,7 @@ namespace Quantify.IEvolutionImplementation
                 ReadFigures(imagedata.binaryItem.Data);
             }
             ResetUndo();
-            if (imagedata.BoardState != DrawingBoardState.NoLoadedObject)
+            if (imagedata.BoardState != DrawingBoardState.Empty)
             {
                 SetState(imagedata.BoardState);
             }
@@ -234,7 +234,7 @@ namespace Quantify.IEvolutionImplementation
                 m_DistancePerPixel = 0;
                 m_Undo.Clear();
                 m_Redo.Clear();
-                SetState(DrawingBoardState.NoLoadedObject);
+                SetState(DrawingBoardState.Empty);
             }
             else
             {

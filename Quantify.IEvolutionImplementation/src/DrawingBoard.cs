@@ -30,7 +30,7 @@ namespace Quantify.IEvolutionImplementation
 
         private IEViewer m_Viewer;
         private DrawingBoardMode m_Mode = DrawingBoardMode.None;
-        private DrawingBoardState m_State = DrawingBoardState.NoLoadedObject;
+        private DrawingBoardState m_State = DrawingBoardState.Empty;
         private readonly CalibrationProperties m_Calibration = new CalibrationProperties();
         private Unit m_CalibrationUnit = Unit.Millimeters;
         private double m_DistancePerPixel;
@@ -805,36 +805,36 @@ namespace Quantify.IEvolutionImplementation
             m_Viewer.CancelDrawing();
             tools.Zoom = tools.SelectZoom = tools.SelectMagicWand = tools.CropTool = false;
             tools.PutRuler = tools.PutPolyline = tools.MeasureLength = tools.MeasureArea = tools.PutAngle = tools.ObjectSelect = tools.EditPolyline = false;
-            if (mode != DrawingBoardMode.Crop && mode != DrawingBoardMode.PerspectiveImageCorrection)
+            if (mode != DrawingBoardMode.Crop && mode != DrawingBoardMode.Perspective)
             {
                 m_Viewer.CropTool.Cancel();
             }
             switch (mode)
             {
-                case DrawingBoardMode.Ruler:
+                case DrawingBoardMode.Calibrate:
                     tools.PutRuler = true;
                     break;
-                case DrawingBoardMode.LineMeasurement:
+                case DrawingBoardMode.Line:
                 case DrawingBoardMode.PolyLine:
                     tools.PutPolyline = true;
                     break;
-                case DrawingBoardMode.AreaMeasurement:
+                case DrawingBoardMode.ClosedPolyLine:
                     tools.MeasureArea = true;
                     break;
-                case DrawingBoardMode.AngleMeasurement:
+                case DrawingBoardMode.Angle:
                     tools.PutAngle = true;
                     break;
                 case DrawingBoardMode.MagicWand:
                     tools.SelectMagicWand = true;
                     break;
-                case DrawingBoardMode.EditPolyline:
+                case DrawingBoardMode.EditPolyLine:
                     tools.EditPolyline = true;
                     break;
                 case DrawingBoardMode.Select:
                 case DrawingBoardMode.MoveFigure:
                     tools.ObjectSelect = true;
                     break;
-                case DrawingBoardMode.ZoomIn:
+                case DrawingBoardMode.Zoom:
                     tools.Zoom = true;
                     break;
                 case DrawingBoardMode.ZoomSquare:
@@ -844,14 +844,14 @@ namespace Quantify.IEvolutionImplementation
                     m_Viewer.CropTool.Mode = CropToolInteraction.CropMode.Rectangle;
                     tools.CropTool = true;
                     break;
-                case DrawingBoardMode.PerspectiveImageCorrection:
+                case DrawingBoardMode.Perspective:
                     m_Viewer.CropTool.Mode = CropToolInteraction.CropMode.Perspective;
                     tools.CropTool = true;
                     break;
                 case DrawingBoardMode.Stamp:
                     Stamp((Color)arguments[0], arguments[1], (string)arguments[2]);
                     break;
-                case DrawingBoardMode.Measure:
+                case DrawingBoardMode.MapAutoCalibrate:
                     ChangeCalibration(() => m_DistancePerPixel = Convert.ToDouble(arguments[0]));
                     tools.PutPolyline = true;
                     break;
@@ -866,8 +866,8 @@ namespace Quantify.IEvolutionImplementation
         /// </summary>
         public void SetCurrentDrawingBordeState()
         {
-            DrawingBoardState state = !HasImage ? DrawingBoardState.NoLoadedObject
-                : !IsCalibrated ? DrawingBoardState.ImageLoaded
+            DrawingBoardState state = !HasImage ? DrawingBoardState.Empty
+                : !IsCalibrated ? DrawingBoardState.Imported
                 : Objects.Any(o => !(o is IEObjectRuler)) ? DrawingBoardState.Measured
                 : DrawingBoardState.Calibrated;
             if (state != m_State)

@@ -66,15 +66,15 @@ namespace ZenvoDex.Tests.DrawingBoard
             board.FigureCreated += (s, e) => created.Add(e.Figure);
             board.CalibrationUnit = Unit.Millimeters;
             board.CalibrationLenght = 10;
-            board.SetDrawingMode(DrawingBoardMode.Ruler);
+            board.SetDrawingMode(DrawingBoardMode.Calibrate);
             Clicks(board, 100, 200, 200, 200);
-            board.SetDrawingMode(DrawingBoardMode.LineMeasurement);
+            board.SetDrawingMode(DrawingBoardMode.Line);
             Clicks(board, 20, 20, 50, 60, 50, 120);
             Mouse(board, "Down", 50, 120, 2);
-            board.SetDrawingMode(DrawingBoardMode.AreaMeasurement);
+            board.SetDrawingMode(DrawingBoardMode.ClosedPolyLine);
             Clicks(board, 210, 10, 260, 10, 260, 60, 210, 60);
             Mouse(board, "Down", 210, 60, 2);
-            board.SetDrawingMode(DrawingBoardMode.AngleMeasurement);
+            board.SetDrawingMode(DrawingBoardMode.Angle);
             Clicks(board, 350, 150, 250, 150, 250, 250);
             return created;
         }
@@ -89,8 +89,8 @@ namespace ZenvoDex.Tests.DrawingBoard
 
             board.LoadImage(Png(40, 30), "png");
 
-            Assert.Equal(new List<DrawingBoardState> { DrawingBoardState.ImageLoaded }, states);
-            Assert.Equal(DrawingBoardState.ImageLoaded, board.CurrentDrawingBoardState);
+            Assert.Equal(new List<DrawingBoardState> { DrawingBoardState.Imported }, states);
+            Assert.Equal(DrawingBoardState.Imported, board.CurrentDrawingBoardState);
             Assert.False(board.IsCalibrated);
         }
 

@@ -115,17 +115,17 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
         {
             // Units not listed fall back to "cm".
             string strUnit = "cm";
-            if (unit == Unit.unCentimetres) strUnit = "cm";
-            if (unit == Unit.unFeet) strUnit = "ft";
-            if (unit == Unit.unInches) strUnit = "in";
-            if (unit == Unit.unKilometres) strUnit = "km";
-            if (unit == Unit.unMetres) strUnit = "m";
-            if (unit == Unit.unMicrons) strUnit = "µm";
-            if (unit == Unit.unMiles) strUnit = "mi";
-            if (unit == Unit.unMillimetres) strUnit = "mm";
-            if (unit == Unit.unNanometres) strUnit = "nm";
-            if (unit == Unit.unPixels) strUnit = "px";
-            if (unit == Unit.unYards) strUnit = "yd";
+            if (unit == Unit.Centimeters) strUnit = "cm";
+            if (unit == Unit.Feet) strUnit = "ft";
+            if (unit == Unit.Inches) strUnit = "in";
+            if (unit == Unit.Kilometers) strUnit = "km";
+            if (unit == Unit.Meters) strUnit = "m";
+            if (unit == Unit.Microns) strUnit = "µm";
+            if (unit == Unit.Miles) strUnit = "mi";
+            if (unit == Unit.Millimeters) strUnit = "mm";
+            if (unit == Unit.Nanometers) strUnit = "nm";
+            if (unit == Unit.Pixels) strUnit = "px";
+            if (unit == Unit.Yards) strUnit = "yd";
 
             // A ruler and an open polyline show a length. A closed polyline shows an area, so the
             // unit is squared. An angle always shows degrees whatever the unit, and any other
@@ -157,17 +157,17 @@ namespace Quantify.IEvolutionImplementation.MeasurementResultBox
         public string GetCircumferenceUnit(Unit unit)
         {
             string strUnit = "cm";
-            if (unit == Unit.unCentimetres) strUnit = "cm";
-            if (unit == Unit.unFeet) strUnit = "ft";
-            if (unit == Unit.unInches) strUnit = "in";
-            if (unit == Unit.unKilometres) strUnit = "km";
-            if (unit == Unit.unMetres) strUnit = "m";
-            if (unit == Unit.unMicrons) strUnit = "µm";
-            if (unit == Unit.unMiles) strUnit = "mi";
-            if (unit == Unit.unMillimetres) strUnit = "mm";
-            if (unit == Unit.unNanometres) strUnit = "nm";
-            if (unit == Unit.unPixels) strUnit = "px";
-            if (unit == Unit.unYards) strUnit = "yd";
+            if (unit == Unit.Centimeters) strUnit = "cm";
+            if (unit == Unit.Feet) strUnit = "ft";
+            if (unit == Unit.Inches) strUnit = "in";
+            if (unit == Unit.Kilometers) strUnit = "km";
+            if (unit == Unit.Meters) strUnit = "m";
+            if (unit == Unit.Microns) strUnit = "µm";
+            if (unit == Unit.Miles) strUnit = "mi";
+            if (unit == Unit.Millimeters) strUnit = "mm";
+            if (unit == Unit.Nanometers) strUnit = "nm";
+            if (unit == Unit.Pixels) strUnit = "px";
+            if (unit == Unit.Yards) strUnit = "yd";
 
             return strUnit;
 

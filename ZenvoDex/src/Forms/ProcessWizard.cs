@@ -322,9 +322,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         /// </summary>
         private void DrawingBoard_DrawingBoardStateChanged(object sender, global::Quantify.Framework.DelegatesAndArguments.BoardStateChangedEventArgs e)
         {
-            if (e.CurrentDrawingBoardState == DrawingBoardState.ImageLoaded)
+            if (e.CurrentDrawingBoardState == DrawingBoardState.Imported)
             {
-                this.DrawingBoard.SetDrawingMode(DrawingBoardMode.ZoomIn);
+                this.DrawingBoard.SetDrawingMode(DrawingBoardMode.Zoom);
                 (windowsUIView1.ActiveDocument.Control as BaseModule).nextButtonPanel.Enabled = true;
             }
         }
@@ -392,7 +392,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             if (e.Document.Control != null)
             {
                 (e.Document.Control as BaseModule).prevButtonPanel.Visible = stepsGroup.SelectedItemIndex > 0;
-                (e.Document.Control as BaseModule).nextButtonPanel.Visible = stepsGroup.SelectedItemIndex > 2 || (e.Document.Control is AcquireModule && DrawingBoard.CurrentDrawingBoardState != DrawingBoardState.NoLoadedObject);
+                (e.Document.Control as BaseModule).nextButtonPanel.Visible = stepsGroup.SelectedItemIndex > 2 || (e.Document.Control is AcquireModule && DrawingBoard.CurrentDrawingBoardState != DrawingBoardState.Empty);
             }
             // View tools show from Adjust (index 4) onward. DirectVideo hides them again below.
             WizardButtons.GetButtonByTag(stepsGroup.Buttons, "ZoomIn").Properties.Visible = stepsGroup.SelectedItemIndex > 3;
@@ -463,7 +463,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
 
             if (e.Document.ControlName == "AdjustControl")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.ZoomIn);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Zoom);
                 (e.Document.Control as BaseModule).nextButtonPanel.Enabled = true;
 
                 // Once the image is calibrated, the geometry and filter tools are disabled.
@@ -486,11 +486,11 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                 (e.Document.Control as BaseModule).nextButtonPanel.Enabled = DrawingBoard.IsCalibrated;
                 if (DrawingBoard.IsCalibrated)
                 {
-                    DrawingBoard.SetDrawingMode(DrawingBoardMode.ZoomIn);
+                    DrawingBoard.SetDrawingMode(DrawingBoardMode.Zoom);
                 }
                 else
                 {
-                    DrawingBoard.SetDrawingMode(DrawingBoardMode.Ruler);
+                    DrawingBoard.SetDrawingMode(DrawingBoardMode.Calibrate);
                 }
                 string[] unitNames = QuantifyWindowHelper.GetUnitNames();
                 string cl = "";
@@ -510,7 +510,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             if (e.Document.ControlName == "MeasureControl")
             {
                 // Measure always opens in line measurement, with its button shown as checked.
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.LineMeasurement);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Line);
                 foreach (DevExpress.XtraBars.Docking2010.WindowsUIButton item in stepsGroup.Buttons)
                 {
                     if ((string)item.Tag == "LineMeasurement")
@@ -550,7 +550,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                 // narrow to the left and the loaded image shows beside them.
                 if (e.Document.Control is AcquireModule)
                 {
-                    if (DrawingBoard.CurrentDrawingBoardState == DrawingBoardState.NoLoadedObject)
+                    if (DrawingBoard.CurrentDrawingBoardState == DrawingBoardState.Empty)
                     {
                         ((AcquireModule)e.Document.Control).tileControl1.Dock = DockStyle.Fill;
                         ((AcquireModule)e.Document.Control).panelControl1.Visible = false;
@@ -751,7 +751,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         {
             this.DrawingBoard.ClearImage();
             this.CheckIfToStamp();
-            DrawingBoard.SetDrawingMode(DrawingBoardMode.Ruler);
+            DrawingBoard.SetDrawingMode(DrawingBoardMode.Calibrate);
             this.rulerChanged = false;
             if (windowsUIView1.ActiveDocument.ControlName == "MeasureControl")
             {
@@ -792,7 +792,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
 
         private void EditPolyline()
         {
-            this.DrawingBoard.SetDrawingMode(DrawingBoardMode.EditPolyline);
+            this.DrawingBoard.SetDrawingMode(DrawingBoardMode.EditPolyLine);
         }
 
         /// <summary>
@@ -874,7 +874,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
 
                         (windowsUIView1.ActiveDocument.Control as MeasureModule).CalibrateFromMap(zoom, lat);
                         DrawingBoard.FitImageToDrawingBoard();
-                        DrawingBoard.SetDrawingMode(DrawingBoardMode.LineMeasurement);
+                        DrawingBoard.SetDrawingMode(DrawingBoardMode.Line);
 
                         return;
                     }
@@ -887,7 +887,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                 return;
             }
             // With an image already loaded, Acquire skips the Scan, Pdf and Map pages.
-            if (windowsUIView1.ActiveDocument.ControlName == AcquireControl.ControlName && DrawingBoard.CurrentDrawingBoardState != DrawingBoardState.NoLoadedObject)
+            if (windowsUIView1.ActiveDocument.ControlName == AcquireControl.ControlName && DrawingBoard.CurrentDrawingBoardState != DrawingBoardState.Empty)
             {
                 windowsUIView1.ActivateDocument(AdjustControl);
                 return;
@@ -946,8 +946,8 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             // The main window receives the image as calibrated but with unsaved changes.
             info.BoardState = DrawingBoardState.ImageContainsUnsavedChangesCalibrated;
             CommandHelper.LoadImageCommand(MainWindow.DrawingBoard, MainWindow, this, info);
-            MainWindow.DrawingBoard.SetDrawingMode(DrawingBoardMode.Ruler);
-            DatabaseSettings.SetLastDrawingBoardMode(DrawingBoardMode.Ruler.ToString());
+            MainWindow.DrawingBoard.SetDrawingMode(DrawingBoardMode.Calibrate);
+            DatabaseSettings.SetLastDrawingBoardMode(DrawingBoardMode.Calibrate.ToString());
             this.BeginInvoke(new MethodInvoker(this.Close));
         }
         #endregion
@@ -1002,7 +1002,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             }
             if ((string)e.Button.Properties.Tag == "PerspectiveImageCorrection")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.PerspectiveImageCorrection);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Perspective);
             }
             if ((string)e.Button.Properties.Tag == "Select")
             {
@@ -1010,15 +1010,15 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             }
             if ((string)e.Button.Properties.Tag == "AreaMeasurement")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.AreaMeasurement);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.ClosedPolyLine);
             }
             if ((string)e.Button.Properties.Tag == "LineMeasurement")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.LineMeasurement);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Line);
             }
             if ((string)e.Button.Properties.Tag == "AngleMeasurement")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.AngleMeasurement);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Angle);
             }
             if ((string)e.Button.Properties.Tag == "MagicWand")
             {
@@ -1026,7 +1026,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
             }
             if ((string)e.Button.Properties.Tag == "EditPolyline")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.EditPolyline);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.EditPolyLine);
             }
             if ((string)e.Button.Properties.Tag == "ShowMapControls")
             {
@@ -1074,31 +1074,31 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
                 }
                 // After perspective correction, the board returns to Ruler mode whether or not the
                 // correction was applied.
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.Ruler);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Calibrate);
             }
             if ((string)e.Button.Properties.Tag == "EditPolyline")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.ZoomIn);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Zoom);
             }
             if ((string)e.Button.Properties.Tag == "Select")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.ZoomIn);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Zoom);
             }
             if ((string)e.Button.Properties.Tag == "AreaMeasurement")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.ZoomIn);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Zoom);
             }
             if ((string)e.Button.Properties.Tag == "LineMeasurement")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.ZoomIn);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Zoom);
             }
             if ((string)e.Button.Properties.Tag == "AngleMeasurement")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.ZoomIn);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Zoom);
             }
             if ((string)e.Button.Properties.Tag == "MagicWand")
             {
-                DrawingBoard.SetDrawingMode(DrawingBoardMode.ZoomIn);
+                DrawingBoard.SetDrawingMode(DrawingBoardMode.Zoom);
             }
 
             if ((string)e.Button.Properties.Tag == "ShowMapControls")

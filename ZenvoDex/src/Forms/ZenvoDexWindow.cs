@@ -763,7 +763,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
         /// </summary>
         private void PerspectiveImageButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            DrawingBoard.SetDrawingMode(DrawingBoardMode.PerspectiveImageCorrection);
+            DrawingBoard.SetDrawingMode(DrawingBoardMode.Perspective);
         }
 
         /// <summary>
@@ -816,22 +816,22 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
 
         private void CalibrateBarButtonItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            SetDrawingMode(DrawingBoardMode.Ruler, CalibrateBarButtonItem);
+            SetDrawingMode(DrawingBoardMode.Calibrate, CalibrateBarButtonItem);
         }
 
         private void FreehandBarButtonItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            SetDrawingMode(DrawingBoardMode.AreaMeasurement, AreaMeasurementBarButtonItem);
+            SetDrawingMode(DrawingBoardMode.ClosedPolyLine, AreaMeasurementBarButtonItem);
         }
 
         private void LineMeasurementBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            SetDrawingMode(DrawingBoardMode.LineMeasurement, LineMeasurementBarCheckItem);
+            SetDrawingMode(DrawingBoardMode.Line, LineMeasurementBarCheckItem);
         }
 
         private void AngleMeasurementCheckItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            SetDrawingMode(DrawingBoardMode.AngleMeasurement, AngleMeasurementCheckItem);
+            SetDrawingMode(DrawingBoardMode.Angle, AngleMeasurementCheckItem);
         }
 
         private void barCheckItem1_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -851,7 +851,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms
 
         private void EditPolyLineCheckItem_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            SetDrawingMode(DrawingBoardMode.EditPolyline, EditPolyLineCheckItem);
+            SetDrawingMode(DrawingBoardMode.EditPolyLine, EditPolyLineCheckItem);
         }
 
         private void CopyButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

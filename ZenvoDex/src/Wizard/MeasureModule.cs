@@ -90,23 +90,23 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
                 0,
                 0,
                 0,
-                (int)Unit.Km,
-                (int)Unit.Km,
-                (int)Unit.Km,
-                (int)Unit.Km,
-                (int)Unit.Km,
-                (int)Unit.Km,
-                (int)Unit.Km,
-                (int)Unit.Km,
-                (int)Unit.Km,
-                (int)Unit.Km,
-                (int)Unit.M,
-                (int)Unit.M,
-                (int)Unit.M,
-                (int)Unit.M,
-                (int)Unit.M,
-                (int)Unit.M,
-                (int)Unit.M
+                (int)Unit.Kilometers,
+                (int)Unit.Kilometers,
+                (int)Unit.Kilometers,
+                (int)Unit.Kilometers,
+                (int)Unit.Kilometers,
+                (int)Unit.Kilometers,
+                (int)Unit.Kilometers,
+                (int)Unit.Kilometers,
+                (int)Unit.Kilometers,
+                (int)Unit.Kilometers,
+                (int)Unit.Meters,
+                (int)Unit.Meters,
+                (int)Unit.Meters,
+                (int)Unit.Meters,
+                (int)Unit.Meters,
+                (int)Unit.Meters,
+                (int)Unit.Meters
             };
 
             DrawingBoard.CalibrationLenght = zoomToKm[mapsZoomLevel];
@@ -115,7 +115,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
             // The distance per pixel comes from the calculator, not from the table length above.
             // For example, zoom 14 shows 500 in its table unit whatever latitude is passed.
             var distPerPixel = Calculator.GetMapCalibration(mapsZoomLevel, mapsLatValue);
-            DrawingBoard.SetDrawingMode(DrawingBoardMode.Measure, distPerPixel);
+            DrawingBoard.SetDrawingMode(DrawingBoardMode.MapAutoCalibrate, distPerPixel);
         }
 
         /// <summary>
@@ -124,41 +124,41 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
         /// </summary>
         private Unit GetImageUnit(int value)
         {
-            var temp = Unit.Ft;
+            var temp = Unit.Feet;
 
-            if (value.ToString() == ((int)(Unit.MM)).ToString())
+            if (value.ToString() == ((int)(Unit.Millimeters)).ToString())
             {
-                temp = Unit.MM;
+                temp = Unit.Millimeters;
             }
 
-            else if (value.ToString() == ((int)(Unit.M)).ToString())
+            else if (value.ToString() == ((int)(Unit.Meters)).ToString())
             {
-                temp = Unit.M;
+                temp = Unit.Meters;
             }
 
-            else if (value.ToString() == ((int)(Unit.CM)).ToString())
+            else if (value.ToString() == ((int)(Unit.Centimeters)).ToString())
             {
-                temp = Unit.CM;
+                temp = Unit.Centimeters;
             }
 
-            else if (value.ToString() == ((int)(Unit.Km)).ToString())
+            else if (value.ToString() == ((int)(Unit.Kilometers)).ToString())
             {
-                temp = Unit.Km;
+                temp = Unit.Kilometers;
             }
 
-            else if (value.ToString() == ((int)(Unit.In)).ToString())
+            else if (value.ToString() == ((int)(Unit.Inches)).ToString())
             {
-                temp = Unit.In;
+                temp = Unit.Inches;
             }
 
-            else if (value.ToString() == ((int)(Unit.Ft)).ToString())
+            else if (value.ToString() == ((int)(Unit.Feet)).ToString())
             {
-                temp = Unit.Ft;
+                temp = Unit.Feet;
             }
 
-            else if (value.ToString() == ((int)(Unit.Yd)).ToString())
+            else if (value.ToString() == ((int)(Unit.Yards)).ToString())
             {
-                temp = Unit.Yd;
+                temp = Unit.Yards;
             }
 
             else if (value.ToString() == ((int)(Unit.Mil)).ToString())
@@ -166,9 +166,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
                 temp = Unit.Mil;
             }
 
-            else if (value.ToString() == ((int)(Unit.Mile)).ToString())
+            else if (value.ToString() == ((int)(Unit.Miles)).ToString())
             {
-                temp = Unit.Mile;
+                temp = Unit.Miles;
             }
 
             else if (value.ToString() == ((int)(Unit.Nmi)).ToString())
@@ -176,9 +176,9 @@ namespace Calsaria.Quantify.WinUI.Presentations.Wizard
                 temp = Unit.Nmi;
             }
 
-            else if (value.ToString() == ((int)(Unit.Pixel)).ToString())
+            else if (value.ToString() == ((int)(Unit.Pixels)).ToString())
             {
-                temp = Unit.Pixel;
+                temp = Unit.Pixels;
             }
 
             return temp;

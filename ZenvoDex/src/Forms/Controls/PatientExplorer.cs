@@ -409,7 +409,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
             // makes zero or several rulers read as no ruler.
             return
               ActiveImage.Measurements.Single(
-                delegate(QMeasurement m) { return m.MeasurementType == MeasurementType.Calibration; });
+                delegate(QMeasurement m) { return m.MeasurementType == MeasurementType.Ruler; });
           }
         }
         catch { }
@@ -479,7 +479,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
 
         // A new calibration figure immediately becomes the fixed ruler of the chosen level when
         // fixed calibration is on.
-        if (measurement.MeasurementType == MeasurementType.Calibration)
+        if (measurement.MeasurementType == MeasurementType.Ruler)
           SaveFixedCalibrationRuler(measurement);
       }
     }
@@ -594,7 +594,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
         measurement.Save();
 
         // Editing the ruler figure updates the stored fixed ruler as well.
-        if (measurement.MeasurementType == MeasurementType.Calibration)
+        if (measurement.MeasurementType == MeasurementType.Ruler)
           SaveFixedCalibrationRuler(measurement);
       }
       catch (Exception ex)
@@ -614,7 +614,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
       ActiveImage.Measurements.Remove(measurement);
 
       // Removing the ruler marks the calibration level as having no ruler.
-      if (measurement.MeasurementType == MeasurementType.Calibration)
+      if (measurement.MeasurementType == MeasurementType.Ruler)
         SaveFixedCalibrationRuler(null);
 
       measurement.Delete();
@@ -746,10 +746,10 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
         case ProjectExplorerLevel.Workspace:
           return ActiveWorkspace;
 
-        case ProjectExplorerLevel.Project:
+        case ProjectExplorerLevel.Object:
           return ActiveProject;
 
-        case ProjectExplorerLevel.ProjectItem:
+        case ProjectExplorerLevel.Course:
           return ActiveProjectItem;
       }
 
@@ -801,10 +801,10 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
         // below turns both cases into "not applied".
         QMeasurement currentRuler = ActiveImage.Measurements.Single(
           delegate(QMeasurement m) {
-            return m.MeasurementType == MeasurementType.Calibration; });
+            return m.MeasurementType == MeasurementType.Ruler; });
 
-        if ((fixedRuler.MeasurementType != MeasurementType.Calibration) ||
-          (currentRuler.MeasurementType != MeasurementType.Calibration))
+        if ((fixedRuler.MeasurementType != MeasurementType.Ruler) ||
+          (currentRuler.MeasurementType != MeasurementType.Ruler))
           return false;
 
         // The ruler matches in either point order, since a line drawn from either end describes
@@ -877,7 +877,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
 
           measurement = new QMeasurement(Session.DefaultSession);
 
-          measurement.MeasurementType = MeasurementType.Calibration;
+          measurement.MeasurementType = MeasurementType.Ruler;
           measurement.Name = "Ruler";
 
           measurement.FigureLineWidth = item.RulerWidth;
@@ -916,7 +916,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
       {
         // Only an image with exactly one calibration measurement can supply the fixed ruler.
         // Anything else leaves the level untouched.
-        ruler = ActiveImage.Measurements.Single(delegate(QMeasurement m) { return m.MeasurementType == MeasurementType.Calibration; });
+        ruler = ActiveImage.Measurements.Single(delegate(QMeasurement m) { return m.MeasurementType == MeasurementType.Ruler; });
       }
       catch
       {
@@ -1141,7 +1141,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
       QMeasurement measurement = MeasurementsGridView.GetFocusedRow() as QMeasurement;
 
       // Calibration rows cannot be edited in the grid. Their values come from the ruler figure.
-      if (measurement != null && measurement.MeasurementType == MeasurementType.Calibration)
+      if (measurement != null && measurement.MeasurementType == MeasurementType.Ruler)
         e.Cancel = true;
     }
 

@@ -10,8 +10,6 @@ namespace Calsaria.Quantify.Framework
         Calibrated,
         Measured,
         // Names used by the wizard (ProcessWizard).
-        NoLoadedObject = Empty,
-        ImageLoaded = Imported,
         ImageContainsUnsavedChangesCalibrated = Measured + 1
     }
 }

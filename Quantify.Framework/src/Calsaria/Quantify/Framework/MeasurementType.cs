@@ -38,9 +38,5 @@ namespace Calsaria.Quantify.Framework
         /// Текст
         /// </summary>
         Text = 8,
-        /// <summary>
-        /// The calibration ruler (explorer's name for Ruler).
-        /// </summary>
-        Calibration = Ruler,
     }
 }

@@ -20,8 +20,6 @@ namespace Calsaria.Quantify.Framework
 		/// <summary>
 		/// Курс
 		/// </summary>
-		Course,
-		Project = Object,
-		ProjectItem = Course
+		Course
 	}
 }

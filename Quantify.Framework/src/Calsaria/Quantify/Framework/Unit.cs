@@ -19,28 +19,8 @@ namespace Calsaria.Quantify.Framework
 		Miles,
         Microns,
         Pixels,
-        // Names used by the map measurement (MeasureModule) and the result balloons (BalloonResultBox).
-        MM = Millimeters,
-        CM = Centimeters,
-        M = Meters,
-        Km = Kilometers,
-        In = Inches,
-        Ft = Feet,
-        Yd = Yards,
-        Mile = Miles,
-        Pixel = Pixels,
+        // Units of the map measurement (MeasureModule).
         Mil = Pixels + 1,
-        Nmi,
-        unNanometres = Nanometers,
-        unMillimetres = Millimeters,
-        unCentimetres = Centimeters,
-        unMetres = Meters,
-        unKilometres = Kilometers,
-        unInches = Inches,
-        unFeet = Feet,
-        unYards = Yards,
-        unMiles = Miles,
-        unMicrons = Microns,
-        unPixels = Pixels
+        Nmi
 	}
 }
