@@ -1,5 +1,4 @@
 using System;
-using satlib = Quantify.Framework.Domain;
 using Quantify.Framework.Domain;
 
 namespace Quantify.Framework.DelegatesAndArguments
