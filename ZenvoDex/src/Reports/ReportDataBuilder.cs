@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using Calsaria.Quantify.Framework;
-using Calsaria.QuantifyImage;
 using Calsaria.Quantify.WinUI.Presentations.Reports.DataSchema;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -92,7 +91,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Reports
             foreach (QImage image in course.Images)
             {
                 index++;
-                data.ImageTable.Rows.Add(image.Oid, course.Oid, index, ReportImage(image), image.UserDate, QuantifyWindowHelper.GetUnitName(image.GetImageUnit()),
+                data.ImageTable.Rows.Add(image.Oid, course.Oid, index, ReportImage(image), image.UserDate, image.GetImageUnit().ToString(),
                     image.GetImageUnitFactor(), image.Description);
                 toc.Image.Rows.Add(course.Oid, "Image " + index, "");
                 // Rulers calibrate the image; they are no measurements of it.

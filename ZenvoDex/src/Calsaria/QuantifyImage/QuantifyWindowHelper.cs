@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Calsaria.Quantify.Framework;
 using Calsaria.Quantify.WinUI.Presentations.PresentationHelpers;
@@ -73,17 +71,7 @@ namespace Calsaria.QuantifyImage
         /// </summary>
         public static string[] GetUnitNames()
         {
-            return Enumerable.Range((int)Unit.Nanometers, (int)Unit.Pixels).Select(value => GetUnitName((Unit)value)).ToArray();
-        }
-
-        /// <summary>
-        /// The unit's own name: the first member declared with its value. The enum also holds other
-        /// names for the same units, and Enum.ToString may answer any of them.
-        /// </summary>
-        public static string GetUnitName(Unit unit)
-        {
-            return typeof(Unit).GetFields(BindingFlags.Public | BindingFlags.Static)
-                .First(field => (Unit)field.GetValue(null) == unit).Name;
+            return new[] { "Nanometers", "Millimeters", "Centimeters", "Meters", "Kilometers", "Inches", "Feet", "Yards", "Miles", "Microns", "Pixels" };
         }
     }
 }

@@ -1010,7 +1010,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
             : string.Empty);
 
         writer.Write(",");
-        writer.Write(QuantifyWindowHelper.GetUnitName(image.UnitValue));
+        writer.Write(image.UnitValue.ToString());
         writer.WriteLine();
 
         // The header row is written only for images that have measurements.
@@ -1095,7 +1095,7 @@ namespace Calsaria.Quantify.WinUI.Presentations.Forms.Controls
 
     private void FillUnitComboboxes()
     {
-      var units = Enum.GetValues(typeof(Unit)).Cast<Unit>().Distinct().Select(QuantifyWindowHelper.GetUnitName);
+      var units = Enum.GetNames(typeof(Unit));
 
       foreach (var unit in units)
       {
